@@ -1,0 +1,171 @@
+using com.rennebex.kybernetes.control;
+using com.rennebex.kybernetes.view;
+
+namespace com.rennebex.kybernetes.command
+{
+    /// <summary>
+    /// コマンド抽象クラスです。
+    /// </summary>
+    abstract class AbCommand
+    {
+        /// <summary>
+        /// 実行中のフォームです。
+        /// </summary>
+        protected BaseForm form;
+
+        /// <summary>
+        /// 引数オブジェクトです。
+        /// </summary>
+        protected CommandArg argument;
+
+        /// <summary>
+        /// メッセージ文字列です。
+        /// </summary>
+        private string message;
+
+        /// <summary>
+        /// コマンド実行時処理です。
+        /// </summary>
+        /// <returns>実行の結果</returns>
+        protected abstract bool execute();
+
+        /// <summary>
+        /// 成功時のメッセージを返します。
+        /// </summary>
+        /// <returns>成功時メッセージ</returns>
+        protected abstract string turnMessage();
+
+        /// <summary>
+        /// 失敗時のメッセージを返します。
+        /// </summary>
+        /// <returns>失敗時メッセージ</returns>
+        protected abstract string turnErrorMessage();
+
+        /// <summary>
+        /// 引数分割失敗時のメッセージを返します。
+        /// </summary>
+        /// <returns>失敗時メッセージ</returns>
+        protected abstract string turnSplitErrorMessage();
+
+        /// <summary>
+        /// 抽象コマンドの実行処理です。
+        /// </summary>
+        /// <param name="_args">コマンド引数</param>
+        /// <param name="_form">フォーム</param>
+        /// <returns>実行結果</returns>
+        internal bool run(CommandArg _args, BaseForm _form)
+        {
+            //変換前文字列を表示
+            KybernetesLogger.Log.debug("run start on " + this.GetType());
+
+            //分割チェック
+            if (!_args.getSplitResult())
+            {
+                //分割失敗
+                KybernetesLogger.Log.debug("split failed at " + _args.GetType().ToString());
+                // When splitting fails, execute is never run and form and argument keep values
+                // from any earlier run.
+                message = this.turnSplitErrorMessage();
+
+                return false;
+            }
+
+            //フィールドに代入
+            argument = _args;
+            form = _form;
+
+            // The message is always set on both paths, so getMessage reflects the result of the
+            // latest run.
+            if (this.execute())
+            {
+                //成功
+                message = this.turnMessage();
+
+                //変換後文字列を表示
+                KybernetesLogger.Log.debug("run success on " + this.GetType());
+                KybernetesLogger.Log.debug("message:" + message);
+
+                return true;
+            }
+            else
+            {
+                //失敗
+                message = this.turnErrorMessage();
+
+                //変換後文字列を表示
+                KybernetesLogger.Log.debug("run failure on " + this.GetType());
+                KybernetesLogger.Log.debug("message:" + message);
+
+                return false;
+            }
+
+        }
+
+        /// <summary>
+        /// メッセージを取得します。
+        /// </summary>
+        /// <returns>メッセージ</returns>
+        internal string getMessage()
+        {
+            return this.message;
+        }
+
+        /// <summary>
+        /// エラー発生時の種別を設定します。
+        /// </summary>
+        protected ErrorType errorType { private get; set; }
+
+        /// <summary>
+        /// エラー発生時のメッセージを取得します。
+        /// </summary>
+        protected string DefaultErrorMessage
+        {
+            get
+            {
+                string retStr;
+                // Anything other than DataNotFound, including an unset errorType, falls through to
+                // the unexpected error text.
+                switch (this.errorType)
+                {
+                    case ErrorType.DataNotFound:
+
+                        retStr = "対象データが見つかりません。";
+
+                        break;
+
+                    case ErrorType.Unexpected:
+                    default:
+
+                        retStr = "予期せぬエラーが発生いたしました。";
+
+                        break;
+                }
+
+                return retStr;
+            }
+        }
+
+        /// <summary>
+        /// 引数分割不正時のメッセージを取得します。
+        /// </summary>
+        protected string DefaultSplitErrorMessage
+        {
+            get
+            {
+                return "無効なパラメータです。";
+            }
+        }
+
+        /// <summary>
+        /// 通常メッセージを取得します。
+        /// </summary>
+        protected string DefaultNormalMessage
+        {
+            get
+            {
+                // A prompt string, not a status sentence.
+                return "> ";
+            }
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using com.rennebex.kybernetes.command;
+using com.rennebex.kybernetes.data;
+using com.rennebex.kybernetes.data.accessor;
+using com.rennebex.kybernetes.view;
+using System;
+
+namespace com.rennebex.kybernetes.command.CRUD
+{
+    class DeleteCommandArg : CommandArg
+    {
+        internal int targetIDFrom
+        {
+            get;
+            private set;
+        }
+
+        internal int targetIDTo
+        {
+            get;
+            private set;
+        }
+
+        private bool isValid = false;
+
+        public void split(string arguments)
+        {
+
+            String[] list = arguments.Split(' ');
+
+            // A bare "del" is invalid.
+            if (list.Length < 2)
+            {
+                // コマンドだけ送られてきた。
+                isValid = false;
+                return;
+            }
+            else if (list.Length < 3)
+            {
+                // コマンド + ID
+                int targetId;
+                if (Int32.TryParse(list[1], out targetId))
+                {
+                    this.targetIDFrom = targetId;
+                    this.targetIDTo = targetId;
+                    isValid = true;
+                    return;
+                }
+
+                isValid = false;
+                return;
+            }
+            else // length が 3 以上あった時
+            {
+                // Three or more pieces are read as f:N and t:N options in any order. Unknown keys
+                // are skipped, and a later duplicate overwrites an earlier one.
+                for (int i = 1; i < list.Length; i++)
+                {
+                    String[] prms = list[i].Split(':');
+
+                    // A word without a colon makes prms[1] throw.
+                    if (String.Equals(prms[0].ToLower(), "f"))
+                    {
+                        // from の時
+                        int from;
+                        if (Int32.TryParse(prms[1], out from))
+                        {
+                            this.targetIDFrom = from;
+                            // A single valid option sets isValid, so "del f:3 x" succeeds with
+                            // targetIDTo left at 0. The order of from and to is never checked.
+                            isValid = true;
+                        }
+                        else
+                        {
+                            isValid = false;
+                            return;
+                        }
+                    }
+                    else if (String.Equals(prms[0].ToLower(), "t"))
+                    {
+                        // to の時
+                        int to;
+                        if (Int32.TryParse(prms[1], out to))
+                        {
+                            this.targetIDTo = to;
+                            isValid = true;
+                        }
+                        else
+                        {
+                            isValid = false;
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// splitが成功した時は true を返す。
+        /// </summary>
+        public bool getSplitResult()
+        {
+            return this.isValid;
+        }
+    }
+}

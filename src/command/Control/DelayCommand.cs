@@ -1,0 +1,88 @@
+using System;
+using com.rennebex.kybernetes.data;
+using com.rennebex.kybernetes.data.DAO;
+using com.rennebex.kybernetes.data.accessor;
+
+namespace com.rennebex.kybernetes.command.Control
+{
+    /// <summary>
+    /// Postpones a task, either to an explicit date or by a number of days counted from its current
+    /// DoDate.
+    /// </summary>
+    class DelayCommand : AbCommand
+    {
+        private int taskID;
+        private DateComponent retDate;
+
+        protected override bool execute()
+        {
+            DelayCommandArg commandArg = (DelayCommandArg)argument;
+
+            taskID = commandArg.sortID;
+
+            // 日付の指定が無い場合はデータを取得して進める
+            if (commandArg.nextDate == null)
+            {
+                TaskData task = TaskDataAccessor.getObject.getTask(commandArg.sortID);
+
+                // データの取得ができなかった場合
+                if (task == null)
+                {
+                    this.errorType = ErrorType.DataNotFound;
+                    return false;
+                }
+
+                retDate = task.DoDate;
+
+                // int.MinValue is the "no count given" marker set by DelayCommandArg. A count of 0
+                // is a real value and is applied as given.
+                if (commandArg.DateToSkip != int.MinValue)
+                {
+                    // 引数がある場合は直ちに処理を行う
+                    retDate.addDate(commandArg.DateToSkip);
+                }
+                else
+                {
+                    // 引数がない場合は日数を入力させる
+                    String temp = form.showInputBox("何日先に延ばしますか？");
+                    // A null or empty answer counts as 0 days.
+                    if (String.IsNullOrEmpty(temp))
+                    {
+                        temp = "0";
+                    }
+
+                    // Text that is not a whole number makes Convert.ToInt32 throw a
+                    // FormatException.
+                    retDate.addDate(Convert.ToInt32(temp));
+                }
+            }
+            else
+            {
+                // 日付の指定がある場合はその値で実施
+                retDate = commandArg.nextDate;
+            }
+
+
+            // 最終的に得られた日付でアップデート処理をして終了
+            return TaskDataAccessor.getObject.delayTask(commandArg.sortID, retDate);
+        }
+
+        /// <summary>
+        /// Reads taskID and retDate, which are set only by execute.
+        /// </summary>
+        protected override string turnMessage()
+        {
+            return "タスク" + taskID + "を" + retDate.getDateString() + "に延期しました。";
+        }
+
+        protected override string turnErrorMessage()
+        {
+            return DefaultErrorMessage;
+        }
+
+        protected override string turnSplitErrorMessage()
+        {
+            return DefaultSplitErrorMessage;
+        }
+    }
+}
