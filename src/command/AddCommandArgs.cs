@@ -1,6 +1,5 @@
 using System;
 using com.rennebex.kybernetes.data.accessor;
-using com.rennebex.kybernetes.data.connection.master;
 using com.rennebex.kybernetes.data.DAO;
 using com.rennebex.kybernetes.data;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using com.rennebex.kybernetes.data;
 using com.rennebex.kybernetes.data.accessor;
 using com.rennebex.kybernetes.data.DAO;
 

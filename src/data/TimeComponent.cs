@@ -148,6 +148,16 @@ namespace com.rennebex.kybernetes.data
         }
 
         /// <summary>
+        /// 時と分が等しいかを比較します。
+        /// </summary>
+        /// <param name="time">比較対象</param>
+        /// <returns>true:等しい / false : 異なる</returns>
+        internal bool equalsHourMinute(TimeComponent time)
+        {
+            return this.Hour == time.Hour && this.Minute == time.Minute;
+        }
+
+        /// <summary>
         /// 分を足します。
         /// </summary>
         /// <param name="minute">分</param>

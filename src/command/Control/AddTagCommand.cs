@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.rennebex.kybernetes.command.Control.backables;
 using com.rennebex.kybernetes.data.accessor;
 using com.rennebex.kybernetes.data.DAO;
 

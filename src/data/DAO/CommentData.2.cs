@@ -2,26 +2,8 @@ using System;
 
 namespace com.rennebex.kybernetes.data.DAO
 {
-    internal class CommentData
+    internal partial class CommentData
     {
-        internal int CommentID
-        {
-            get;
-            set;
-        }
-
-        internal int TaskID
-        {
-            get;
-            set;
-        }
-
-        internal DateTime CreateDate
-        {
-            get;
-            set;
-        }
-
         internal String CreateDateStr
         {
             get
@@ -30,12 +12,6 @@ namespace com.rennebex.kybernetes.data.DAO
                 // can differ by locale.
                 return this.CreateDate.ToString("yyyy/MM/dd HH:mm");
             }
-        }
-
-        internal String Comment
-        {
-            get;
-            set;
         }
     }
 }

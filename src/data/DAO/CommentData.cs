@@ -5,7 +5,7 @@ namespace com.rennebex.kybernetes.data.DAO
     /// <summary>
     /// コメント情報を格納するクラスです。
     /// </summary>
-   class CommentData
+   partial class CommentData
     {
         /// <summary>
         /// コメントIDを格納するフィールドです。

@@ -7,7 +7,7 @@ namespace com.rennebex.kybernetes.data.DAO {
     /// <summary>
     /// 1時限分のデータ
     /// </summary>
-    class TaskData {
+    partial class TaskData {
 
         private int taskid;
         private int sortid;
@@ -113,10 +113,6 @@ namespace com.rennebex.kybernetes.data.DAO {
         internal TimeComponent EndTime {
             get { return this.endTime; }
             set { this.endTime = value; }
-        }
-
-        internal bool isComplete {
-            get { return this.endTime != null && this.endTime.IsValid; }
         }
 
         internal int IsRepeat {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.rennebex.kybernetes.data.connection;
-using com.rennebex.kybernetes.data.connection.master;
 using com.rennebex.kybernetes.data.DAO;
 
 
