@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using com.rennebex.kybernetes.control;
 using com.rennebex.kybernetes.view;
@@ -80,10 +82,14 @@ namespace com.rennebex.kybernetes.tests
 
         /// <summary>
         /// コマンド行を実行し、表示されるメッセージを返します。
+        /// 開いたダイアログには steps の順に応答し、想定外のダイアログはキャンセルで閉じます。
         /// </summary>
-        internal static string Dispatch(string line)
+        internal static string Dispatch(string line, params Action<Form>[] steps)
         {
-            return CmdDispatcher.getDispatcher(Form).dispatch(line);
+            using (Answer(steps))
+            {
+                return CmdDispatcher.getDispatcher(Form).dispatch(line);
+            }
         }
 
         /// <summary>
@@ -95,24 +101,114 @@ namespace com.rennebex.kybernetes.tests
         }
 
         /// <summary>
-        /// タスクパネルに表示された行（見出しを除く）の文字列です。
+        /// タスクパネルに表示された行（見出しを除く）のラベルです。
         /// </summary>
-        internal static List<List<string>> PanelRows
+        internal static List<Label[]> PanelRows
         {
             get
             {
-                var rows = new List<List<string>>();
                 Control panel = Form.Controls.Find("pnlTask", true)[0];
-                for (int i = 1; i < panel.Controls.Count; i++)
+                return panel.Controls.Cast<Control>().Skip(1)
+                    .Select(row => row.Controls.Cast<Label>().ToArray()).ToList();
+            }
+        }
+
+        /// <summary>
+        /// 行のラベルの文字列を「|」でつなぎます。
+        /// </summary>
+        internal static string Text(Label[] row)
+        {
+            return string.Join("|", row.Select(l => l.Text));
+        }
+
+        /// <summary>
+        /// 非公開のイベントハンドラを、ボタンやキーと同じように呼び出します。
+        /// </summary>
+        internal static void Invoke(object target, string handler, EventArgs e)
+        {
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(target, new object[] { null, e });
+        }
+
+        /// <summary>
+        /// 名前でフォーム上のコントロールを探します。
+        /// </summary>
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// モーダルダイアログが開くたびに、次の手順で応答します。人の操作は待ちません。
+        /// 手順の尽きた後に開いたダイアログはキャンセルで閉じます。
+        /// </summary>
+        internal static Timer Answer(params Action<Form>[] steps)
+        {
+            var queue = new Queue<Action<Form>>(steps);
+            var handled = new List<Form>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>()
+                    .FirstOrDefault(f => f.Visible && f != form && !handled.Contains(f));
+                if (dialog == null)
                 {
-                    var row = new List<string>();
-                    foreach (Control label in panel.Controls[i].Controls)
-                    {
-                        row.Add(label.Text);
-                    }
-                    rows.Add(row);
+                    return;
                 }
-                return rows;
+                handled.Add(dialog);
+                if (queue.Count > 0)
+                {
+                    queue.Dequeue()(dialog);
+                }
+                else
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// 入力ダイアログに文字を入れて OK を押します。
+        /// </summary>
+        internal static Action<Form> Input(string text)
+        {
+            return dialog =>
+            {
+                Control box = dialog.Controls.Find("txtDialogInput", true).FirstOrDefault()
+                    ?? dialog.Controls.Find("cmbSelect", true)[0];
+                box.Text = text;
+                Press(dialog, "OK");
+            };
+        }
+
+        /// <summary>
+        /// 表示名のボタンを押します（「&amp;」は除いて比べる）。
+        /// </summary>
+        internal static void Press(Form dialog, string caption)
+        {
+            Button button = All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == caption);
+            button.PerformClick();
+        }
+
+        /// <summary>
+        /// 確認ダイアログで指定の結果のボタンを押します。
+        /// </summary>
+        internal static Action<Form> Reply(DialogResult result)
+        {
+            return dialog => All(dialog).OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c))
+                {
+                    yield return child;
+                }
             }
         }
     }

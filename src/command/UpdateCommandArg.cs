@@ -64,6 +64,11 @@ namespace com.rennebex.kybernetes.command
 
             // ダイアログ開く。
             this._data = tda.getTask(intTaskId);
+            // 対象タスクが無い場合は、オプションを読まずに分割失敗とする。
+            if (this._data == null)
+            {
+                return;
+            }
             // The dialog opens unless at least one option below is applied.
             changeDialog = true;
 
