@@ -193,11 +193,31 @@ namespace com.rennebex.kybernetes.tests
         }
 
         /// <summary>
-        /// 確認ダイアログで指定の結果のボタンを押します。
+        /// 表示名のボタンを押す手順です（確認ダイアログの Yes / No など）。
         /// </summary>
-        internal static Action<Form> Reply(DialogResult result)
+        internal static Action<Form> Click(string caption)
         {
-            return dialog => All(dialog).OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+            return dialog => Press(dialog, caption);
+        }
+
+        /// <summary>
+        /// ファイルダイアログにファイル名を入れて、保存・開くのボタンを押す手順です。
+        /// </summary>
+        internal static Action<Form> PickFile(string path, string caption)
+        {
+            return dialog =>
+            {
+                All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Press(dialog, caption);
+            };
+        }
+
+        /// <summary>
+        /// ダイアログ自身のメッセージループの中で手順を実行します（入れ子のダイアログにも応答できる）。
+        /// </summary>
+        internal static Action<Form> Later(Action<Form> step)
+        {
+            return dialog => dialog.BeginInvoke((Action)(() => step(dialog)));
         }
 
         private static IEnumerable<Control> All(Control parent)

@@ -31,7 +31,7 @@ namespace com.rennebex.kybernetes.command.Control
                 if (selectTagName == null)
                 {
                     message = "処理を中断しました。";
-                    return false;
+                    return true;
                 }
             }
             else
