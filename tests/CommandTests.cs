@@ -18,19 +18,12 @@ namespace com.rennebex.kybernetes.tests
     {
         public CommandTests()
         {
-            TestDb.Fresh();
-            TestDb.Run("user.db", "insert into TBL_CATEGORY values (1, '設計', -16711936, 0)");
-            D("date 20261213");
+            TestDb.FreshDay();
         }
 
         private static string D(string line)
         {
             return TestDb.Dispatch(line);
-        }
-
-        private static TaskData task(int sortId)
-        {
-            return TaskDataAccessor.getObject.getTask(sortId);
         }
 
         /// <summary>
@@ -59,13 +52,13 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal("タスクNo.10「資料作成」を追加しました。", D("add 資料作成 @:a F:1.5h C:設計 D:20261214"));
             Assert.Equal("タスクNo.35「次」を追加しました。", D("add 次 @:B F:30 C:設計 D:1213 N:35"));
 
-            TaskData added = task(10);
+            TaskData added = TestDb.Task(10);
             Assert.Equal("A", added.TimeArea);
             Assert.Equal(90, added.ForecastMin);
             Assert.Equal(1, added.CategID);
             Assert.Equal("設計", added.Category);
             Assert.Equal("2026-12-14", added.DoDate.getDateString("yyyy-MM-dd"));
-            Assert.Equal(2, task(35).TaskID);
+            Assert.Equal(2, TestDb.Task(35).TaskID);
         }
 
         [Fact]
@@ -73,13 +66,13 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("タスクNo.10を更新しました。", D("upd 10 @:c F:1h 見直し"));
-            TaskData changed = task(10);
+            TaskData changed = TestDb.Task(10);
             Assert.Equal("C", changed.TimeArea);
             Assert.Equal(60, changed.ForecastMin);
             Assert.Equal("見直し", changed.Contents);
-            Assert.Equal("D:20261214", "D:" + task(30).DoDate.getDateString("yyyyMMdd"));
+            Assert.Equal("D:20261214", "D:" + TestDb.Task(30).DoDate.getDateString("yyyyMMdd"));
             D("upd 30 D:20261213");
-            Assert.Equal("20261213", task(30).DoDate.getDateString("yyyyMMdd"));
+            Assert.Equal("20261213", TestDb.Task(30).DoDate.getDateString("yyyyMMdd"));
         }
 
         [Fact]
@@ -154,14 +147,14 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal("タスク 10 をスタートします。", D("start 10 9:00"));
             Assert.Equal("タスク 10 を終了します。", D("end 10 9:40"));
             Assert.Equal("タスク 20 をスタートします。", D("start 20"));
-            Assert.Equal("09:40", task(20).StartTime.ToString());
+            Assert.Equal("09:40", TestDb.Task(20).StartTime.ToString());
             Assert.Equal("このタスクは開始されていません。startコマンドで開始してから終了してください。", D("end 30"));
 
             D("start 30 now");
-            Assert.True(task(30).StartTime.IsValid);
+            Assert.True(TestDb.Task(30).StartTime.IsValid);
             D("end 20");
-            Assert.True(task(20).EndTime.IsValid);
-            Assert.Equal("09:00|09:40", task(10).StartTime + "|" + task(10).EndTime);
+            Assert.True(TestDb.Task(20).EndTime.IsValid);
+            Assert.Equal("09:00|09:40", TestDb.Task(10).StartTime + "|" + TestDb.Task(10).EndTime);
         }
 
         [Fact]
@@ -169,10 +162,10 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("タスク 20 をチェック完了しました。", D("check 20 10:00"));
-            Assert.Equal("10:00|10:00", task(20).StartTime + "|" + task(20).EndTime);
-            Assert.True(task(20).isAbort);
+            Assert.Equal("10:00|10:00", TestDb.Task(20).StartTime + "|" + TestDb.Task(20).EndTime);
+            Assert.True(TestDb.Task(20).isAbort);
             D("check 10");
-            Assert.Equal("10:00|10:00", task(10).StartTime + "|" + task(10).EndTime);
+            Assert.Equal("10:00|10:00", TestDb.Task(10).StartTime + "|" + TestDb.Task(10).EndTime);
         }
 
         [Fact]
@@ -182,8 +175,8 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             D("end 10 9:40");
             Assert.Equal("タスク 20 を終了します。", D("report 20 11:00"));
-            Assert.Equal("09:40|11:00", task(20).StartTime + "|" + task(20).EndTime);
-            Assert.Equal(80, task(20).RealMin);
+            Assert.Equal("09:40|11:00", TestDb.Task(20).StartTime + "|" + TestDb.Task(20).EndTime);
+            Assert.Equal(80, TestDb.Task(20).RealMin);
         }
 
         [Fact]
@@ -204,9 +197,9 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             D("end 10 9:40");
             Assert.Equal("番号の再設定を行いました。", D("renum"));
-            Assert.Equal("会議", task(10).Contents);
-            Assert.Equal("翌日作業", task(20).Contents);
-            Assert.Equal("資料作成", task(30).Contents);
+            Assert.Equal("会議", TestDb.Task(10).Contents);
+            Assert.Equal("翌日作業", TestDb.Task(20).Contents);
+            Assert.Equal("資料作成", TestDb.Task(30).Contents);
         }
 
         [Fact]
@@ -217,10 +210,10 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal("タグを追加しました。", D("tag 10 t1"));
             D("tag 10 t2");
             D("tag 10 t1");
-            Assert.Equal("projA", task(10).Project);
-            Assert.Equal("t1,t2", task(10).Tags);
+            Assert.Equal("projA", TestDb.Task(10).Project);
+            Assert.Equal("t1,t2", TestDb.Task(10).Tags);
             Assert.Equal("タグをクリアしました。", D("cltag 10"));
-            Assert.Equal(string.Empty, task(10).Tags);
+            Assert.Equal(string.Empty, TestDb.Task(10).Tags);
         }
 
         [Fact]
@@ -228,10 +221,10 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("タスク10 をエリアBに変更しました。", D("charea 10 b"));
-            Assert.Equal("B", task(10).TimeArea);
+            Assert.Equal("B", TestDb.Task(10).TimeArea);
             Assert.Equal("タスク番号 10 を 15 に変更しました。", D("chnum 10 15"));
-            Assert.Null(task(10));
-            Assert.Equal("資料作成", task(15).Contents);
+            Assert.Null(TestDb.Task(10));
+            Assert.Equal("資料作成", TestDb.Task(15).Contents);
             Assert.Equal("対象データが見つかりません。", D("charea 99 c"));
             Assert.Equal("対象データが見つかりません。", D("chnum 99 5"));
         }
@@ -243,8 +236,8 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             D("end 10 9:40");
             Assert.Equal("タスク 10 の実績をクリアしました。", D("clear 10"));
-            Assert.False(task(10).StartTime.IsValid);
-            Assert.False(task(10).EndTime.IsValid);
+            Assert.False(TestDb.Task(10).StartTime.IsValid);
+            Assert.False(TestDb.Task(10).EndTime.IsValid);
             Assert.Equal("対象データが見つかりません。", D("clear 99"));
         }
 
@@ -254,7 +247,7 @@ namespace com.rennebex.kybernetes.tests
             seed();
             Assert.Equal("タスク10を12/16に延期しました。", D("delay 10 3"));
             Assert.Equal("タスク10を12/20に延期しました。", D("delay 10 20261220"));
-            Assert.Equal("2026-12-20", task(10).DoDate.getDateString("yyyy-MM-dd"));
+            Assert.Equal("2026-12-20", TestDb.Task(10).DoDate.getDateString("yyyy-MM-dd"));
             Assert.Equal("対象データが見つかりません。", D("delay 99 3"));
         }
 
@@ -263,8 +256,8 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("タスク「資料作成」を番号40で複製しました。", D("dup 10"));
-            Assert.Equal("A", task(40).TimeArea);
-            Assert.Equal(0, task(40).ForecastMin);
+            Assert.Equal("A", TestDb.Task(40).TimeArea);
+            Assert.Equal(0, TestDb.Task(40).ForecastMin);
             Assert.Equal("対象データが見つかりません。", D("dup 99"));
         }
 
@@ -409,14 +402,14 @@ namespace com.rennebex.kybernetes.tests
         {
             File.WriteAllText("test.kysh", "add %1 @:A F:%2 C:設計 D:20261213\nlist\n", Encoding.GetEncoding("shift_jis"));
             Assert.Equal("バッチ処理が完了しました。", D("bat test.kysh 資料作成 45"));
-            Assert.Equal(45, task(10).ForecastMin);
+            Assert.Equal(45, TestDb.Task(10).ForecastMin);
             Assert.Contains("タスクNo.10「資料作成」を追加しました。", TestDb.Console);
 
             File.WriteAllText("stop.kysh", "add a @:A F:30 C:設計 D:20261213\nadd %3\nadd b @:A F:30 C:設計 D:20261213\n",
                 Encoding.GetEncoding("shift_jis"));
             Assert.Equal("予期せぬエラーが発生いたしました。", D("bat stop.kysh"));
-            Assert.Equal("a", task(20).Contents);
-            Assert.Null(task(30));
+            Assert.Equal("a", TestDb.Task(20).Contents);
+            Assert.Null(TestDb.Task(30));
         }
 
         [Fact]

@@ -18,19 +18,12 @@ namespace com.rennebex.kybernetes.tests
     {
         public DialogTests()
         {
-            TestDb.Fresh();
-            TestDb.Run("user.db", "insert into TBL_CATEGORY values (1, '設計', -16711936, 0)");
-            D("date 20261213");
+            TestDb.FreshDay();
         }
 
         private static string D(string line, params Action<Form>[] steps)
         {
             return TestDb.Dispatch(line, steps);
-        }
-
-        private static TaskData task(int sortId)
-        {
-            return TaskDataAccessor.getObject.getTask(sortId);
         }
 
         private static void seed()
@@ -58,7 +51,7 @@ namespace com.rennebex.kybernetes.tests
                 TestDb.Input("1.5h"));
 
             Assert.Equal("タスクNo.10「資料作成」を追加しました。", message);
-            TaskData added = task(10);
+            TaskData added = TestDb.Task(10);
             Assert.Equal("2026-12-13", added.DoDate.getDateString("yyyy-MM-dd"));
             Assert.Equal("B", added.TimeArea);
             Assert.Equal(1, added.CategID);
@@ -71,7 +64,7 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal("処理を中断しました。", D("add", TestDb.Click("Cancel")));
             Assert.Equal("処理を中断しました。", D("add 資料作成", key(Keys.Escape)));
             Assert.Equal("処理を中断しました。", D("add 資料作成 D:20261213 @:A", TestDb.Click("Cancel")));
-            Assert.Null(task(10));
+            Assert.Null(TestDb.Task(10));
         }
 
         [Fact]
@@ -86,7 +79,7 @@ namespace com.rennebex.kybernetes.tests
                 TestDb.Input("1h"));
 
             Assert.Equal("タスクNo.10を更新しました。", message);
-            TaskData changed = task(10);
+            TaskData changed = TestDb.Task(10);
             Assert.Equal("見直し", changed.Contents);
             Assert.Equal("2026-12-14", changed.DoDate.getDateString("yyyy-MM-dd"));
             Assert.Equal("C", changed.TimeArea);
@@ -100,10 +93,10 @@ namespace com.rennebex.kybernetes.tests
             seed();
             Assert.Equal("タスク10を12/15に延期しました。", D("delay 10", TestDb.Input("2")));
             Assert.Equal("プロジェクトを設定しました。", D("prj 10", TestDb.Input("projA")));
-            Assert.Equal("projA", task(10).Project);
+            Assert.Equal("projA", TestDb.Task(10).Project);
             Assert.Equal("処理を中断しました。", D("prj 20", TestDb.Click("Cancel")));
             Assert.Equal("タグを追加しました。", D("tag 10", TestDb.Input("t1")));
-            Assert.Equal("t1", task(10).Tags);
+            Assert.Equal("t1", TestDb.Task(10).Tags);
             Assert.Equal("処理を中断しました。", D("tag 10", TestDb.Click("Cancel")));
         }
 
@@ -115,7 +108,7 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             Assert.Equal("タスク 10 を終了します。次回は12/16です。", D("end 10 9:30", TestDb.Input("3")));
 
-            TaskData next = task(30);
+            TaskData next = TestDb.Task(30);
             Assert.Equal("資料作成", next.Contents);
             Assert.Equal("2026-12-16", next.DoDate.getDateString("yyyy-MM-dd"));
             Assert.Equal(1, next.IsRepeat);
@@ -123,7 +116,7 @@ namespace com.rennebex.kybernetes.tests
 
             D("start 30 9:00");
             Assert.Equal("タスク 30 を終了します。", D("end 30 9:30", TestDb.Input("0")));
-            Assert.Null(task(40));
+            Assert.Null(TestDb.Task(40));
         }
 
         [Fact]
@@ -132,7 +125,7 @@ namespace com.rennebex.kybernetes.tests
             seed();
             D("comment 10 memo");
             Assert.Equal("削除処理を中断しました。", D("del 10", TestDb.Click("No")));
-            Assert.NotNull(task(10));
+            Assert.NotNull(TestDb.Task(10));
 
             Assert.Equal("2件のタスクを削除しました。", D("del f:10 t:20", TestDb.Click("Yes")));
             Assert.Empty(TaskDataAccessor.getObject.getAllTaskList());
@@ -146,9 +139,9 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             D("end 10 9:40");
             Assert.Equal("処理を中断しました。", D("end 10 10:00", TestDb.Click("No")));
-            Assert.Equal("09:40", task(10).EndTime.ToString());
+            Assert.Equal("09:40", TestDb.Task(10).EndTime.ToString());
             Assert.Equal("タスク 10 を終了します。", D("end 10 10:00", TestDb.Click("Yes")));
-            Assert.Equal("10:00", task(10).EndTime.ToString());
+            Assert.Equal("10:00", TestDb.Task(10).EndTime.ToString());
 
             Assert.Equal("処理を中断しました。", D("comment 123", TestDb.Click("No")));
             Assert.Empty(CommentDataAccessor.getObject.getComment());
@@ -183,7 +176,7 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal(new[] { "設計2", "開発" }, saved.Select(c => c.Category));
 
             D("add 新機能 @:A F:30 C:開発 D:20261213");
-            Assert.Equal(2, task(10).CategID);
+            Assert.Equal(2, TestDb.Task(10).CategID);
             D("list");
             Assert.Equal(saved[1].FRColorObject, TestDb.PanelRows.Single()[5].ForeColor);
         }
@@ -267,7 +260,7 @@ namespace com.rennebex.kybernetes.tests
             string path = Path.Combine(Directory.GetCurrentDirectory(), "picked.kysh");
             File.WriteAllText(path, "add 選択 @:A F:30 C:設計 D:20261213\n", Encoding.GetEncoding("shift_jis"));
             Assert.Equal("バッチ処理が完了しました。", D("bat", TestDb.PickFile(path, "Open")));
-            Assert.Equal("選択", task(10).Contents);
+            Assert.Equal("選択", TestDb.Task(10).Contents);
         }
 
         [Fact]

@@ -6,6 +6,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using com.rennebex.kybernetes.control;
+using com.rennebex.kybernetes.data.accessor;
+using com.rennebex.kybernetes.data.DAO;
 using com.rennebex.kybernetes.view;
 using Xunit;
 
@@ -31,6 +33,24 @@ namespace com.rennebex.kybernetes.tests
             Directory.SetCurrentDirectory(dir);
             Run("user.db", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "user.sql")));
             Run("setting.db", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "setting.sql")));
+        }
+
+        /// <summary>
+        /// 新しいデータベースにカテゴリ「設計」(ID 1) を入れ、作業日を 2026/12/13 にします。
+        /// </summary>
+        internal static void FreshDay()
+        {
+            Fresh();
+            Run("user.db", "insert into TBL_CATEGORY values (1, '設計', -16711936, 0)");
+            Dispatch("date 20261213");
+        }
+
+        /// <summary>
+        /// 番号でタスクを読みます（無ければ null）。
+        /// </summary>
+        internal static TaskData Task(int sortId)
+        {
+            return TaskDataAccessor.getObject.getTask(sortId);
         }
 
         /// <summary>
