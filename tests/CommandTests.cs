@@ -413,6 +413,20 @@ namespace com.rennebex.kybernetes.tests
         }
 
         [Fact]
+        public void EveryCommandRowNamesACommandAndAnArgumentClass()
+        {
+            string[] rows = TestDb.Scalar("setting.db", "select group_concat(TARGETCLASS || ' ' || ARGCLASS, ';') from TBL_CMD").Split(';');
+            Assert.Equal(45, rows.Length);
+            Assembly program = typeof(command.AbCommand).Assembly;
+            foreach (string row in rows)
+            {
+                string[] names = row.Split(' ');
+                Assert.True(typeof(command.AbCommand).IsAssignableFrom(program.GetType(names[0])), names[0]);
+                Assert.True(typeof(command.CommandArg).IsAssignableFrom(program.GetType(names[1])), names[1]);
+            }
+        }
+
+        [Fact]
         public void MistakesGiveTheCommandsOwnMessages()
         {
             seed();
