@@ -36,16 +36,6 @@ namespace com.rennebex.kybernetes.tests
             D("add 翌日作業 @:A F:45 C:設計 D:1214");
         }
 
-        /// <summary>
-        /// コマンドを実行し、その間にコンソールへ出た文字列を返します。
-        /// </summary>
-        private static string printed(string line)
-        {
-            int before = TestDb.Console.Length;
-            D(line);
-            return TestDb.Console.Substring(before);
-        }
-
         [Fact]
         public void AddStoresEveryGivenField()
         {
@@ -123,7 +113,7 @@ namespace com.rennebex.kybernetes.tests
             D("start 10 9:00");
             D("end 10 9:40");
 
-            string text = printed("est 20261213");
+            string text = TestDb.Printed("est 20261213");
             Assert.Contains("12/13の作業見積もり及び実績", text);
             Assert.Contains(" A 09:00-12:00 03:00 00:30    00:40 00:00", text);
             Assert.Contains(" B 13:00-15:00 02:00 01:30    00:00 01:30", text);
@@ -134,7 +124,7 @@ namespace com.rennebex.kybernetes.tests
         public void LlFillsThePanelAndPrintsTheEstimate()
         {
             seed();
-            string text = printed("ll");
+            string text = TestDb.Printed("ll");
             Assert.Contains("本日の作業見積もり及び実績", text);
             Assert.Equal(new[] { "資料作成", "会議" }, TestDb.PanelRows.Select(r => r[5].Text));
         }
@@ -267,7 +257,7 @@ namespace com.rennebex.kybernetes.tests
             seed();
             Assert.Equal("タスクNo.10 にコメントを追加しました。", D("comment 10 確認 済み"));
             Assert.Equal("全体コメントを追加しました。", D("comment 全体の メモ"));
-            string text = printed("comment");
+            string text = TestDb.Printed("comment");
             Assert.Contains("-- For TaskNo.10 --" + "\n" + "確認 済み", text);
             Assert.Contains("全体の メモ", text);
 
@@ -296,7 +286,7 @@ namespace com.rennebex.kybernetes.tests
             D("end 10 9:45");
             D("prj 10 projA");
             D("comment 10 memo");
-            string text = printed("show 10");
+            string text = TestDb.Printed("show 10");
             Assert.Contains("10 資料作成 (設計)", text);
             Assert.Contains("予測 30分 実績 45分 (差異 15分)", text);
             Assert.Contains("09:00開始 09:45終了", text);
@@ -309,9 +299,9 @@ namespace com.rennebex.kybernetes.tests
         public void PwdShowsTasksInProgress()
         {
             seed();
-            Assert.Contains("現在実施中のタスクはありません。", printed("pwd"));
+            Assert.Contains("現在実施中のタスクはありません。", TestDb.Printed("pwd"));
             D("start 20 9:00");
-            string text = printed("pwd");
+            string text = TestDb.Printed("pwd");
             Assert.Contains("20  会議 (設計)", text);
             Assert.Contains(" 09:00～ 予想:1.5時間", text);
         }
@@ -321,7 +311,7 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             D("start 10 9:00");
-            string text = printed("sim 20261213");
+            string text = TestDb.Printed("sim 20261213");
             Assert.Contains(" 10 09:00 ～ 09:30  資料作成", text);
             Assert.Contains(" 20 09:30 ～ 11:00  会議", text);
             Assert.Contains("終了予定時間 11:00", text);
@@ -334,7 +324,7 @@ namespace com.rennebex.kybernetes.tests
             seed();
             D("start 10 9:00");
             D("end 10 9:40");
-            string text = printed("sum 10 20 99");
+            string text = TestDb.Printed("sum 10 20 99");
             Assert.Contains("予想時間：02:00 ( 120 分)", text);
             Assert.Contains("実績時間：00:40 ( 40 分)", text);
         }
@@ -352,9 +342,9 @@ namespace com.rennebex.kybernetes.tests
         [Fact]
         public void HelpListsCommandsAndExplainsOne()
         {
-            Assert.Contains("  add    タスクを追加します。", printed("help"));
+            Assert.Contains("  add    タスクを追加します。", TestDb.Printed("help"));
             D("link a add");
-            string text = printed("help add");
+            string text = TestDb.Printed("help add");
             Assert.Contains(" HELP add", text);
             Assert.Contains("alies:\na\n", text);
             Assert.Contains("指定の無い項目は入力を求めます。", text);
@@ -367,7 +357,7 @@ namespace com.rennebex.kybernetes.tests
             seed();
             Assert.Equal("ls->list", D("link ls list"));
             Assert.Equal("リンク ls は既に存在するため、作成できません。", D("link ls list"));
-            Assert.Contains("ls -> list", printed("link"));
+            Assert.Contains("ls -> list", TestDb.Printed("link"));
 
             D("ls 20261214");
             Assert.Equal("翌日作業", TestDb.PanelRows.Single()[5].Text);

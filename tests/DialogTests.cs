@@ -207,9 +207,7 @@ namespace com.rennebex.kybernetes.tests
                 saved.Select(a => a.TextForDropDown));
             Assert.Equal("A", TimeAreaDataAccessor.getObject.getDefaultTimeArea(new TimeComponent("8:30")));
 
-            int before = TestDb.Console.Length;
-            D("est");
-            Assert.Contains(" E 22:00-23:30 01:30", TestDb.Console.Substring(before));
+            Assert.Contains(" E 22:00-23:30 01:30", TestDb.Printed("est"));
         }
 
         [Fact]

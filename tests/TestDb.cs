@@ -121,6 +121,16 @@ namespace com.rennebex.kybernetes.tests
         }
 
         /// <summary>
+        /// コマンドを実行し、その間にコンソールへ出た文字列を返します。
+        /// </summary>
+        internal static string Printed(string line)
+        {
+            int before = Console.Length;
+            Dispatch(line);
+            return Console.Substring(before);
+        }
+
+        /// <summary>
         /// タスクパネルに表示された行（見出しを除く）のラベルです。
         /// </summary>
         internal static List<Label[]> PanelRows
