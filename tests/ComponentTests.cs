@@ -21,6 +21,8 @@ namespace com.rennebex.kybernetes.tests
             TimeComponent minutes = new TimeComponent("90");
             Assert.Equal("01:30", minutes.ToString());
             Assert.True(clock.equalsHourMinute(new TimeComponent(9, 30)));
+            // 等しい時刻は同じハッシュを持つ
+            Assert.Single(new System.Collections.Generic.HashSet<TimeComponent> { clock, new TimeComponent(570) });
             Assert.False(clock.equalsHourMinute(minutes));
 
             // 空文字は未設定（開始・終了していない）として扱う

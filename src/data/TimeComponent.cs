@@ -108,7 +108,8 @@ namespace com.rennebex.kybernetes.data
         /// <returns>ハッシュコード</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equals compares minute totals, so equal components share the same hash.
+            return TotalMinute;
         }
 
         /// <summary>
@@ -229,7 +230,7 @@ namespace com.rennebex.kybernetes.data
         internal static TimeComponent justNow()
         {
             DateTime dt = DateTime.Now;
-            return new TimeComponent(dt.Hour , DateTime.Now.Minute);
+            return new TimeComponent(dt.Hour , dt.Minute);
         }
     }
 }
