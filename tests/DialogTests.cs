@@ -61,7 +61,9 @@ namespace com.rennebex.kybernetes.tests
         [Fact]
         public void CancelledPromptsEndAdd()
         {
-            Assert.Equal("処理を中断しました。", D("add", TestDb.Click("Cancel")));
+            Form box = null;
+            Assert.Equal("処理を中断しました。", D("add", dialog => { box = dialog; TestDb.Press(dialog, "Cancel"); }));
+            Assert.True(box.IsDisposed);
             Assert.Equal("処理を中断しました。", D("add 資料作成", key(Keys.Escape)));
             Assert.Equal("処理を中断しました。", D("add 資料作成 D:20261213 @:A", TestDb.Click("Cancel")));
             Assert.Null(TestDb.Task(10));
@@ -152,17 +154,22 @@ namespace com.rennebex.kybernetes.tests
         [Fact]
         public void CategorySettingAddsRenamesDeletesAndSaves()
         {
+            TestDb.Run("user.db", "update TBL_CATEGORY set BGCOLOR = -16777216");
             D("categ",
                 TestDb.Later(dialog =>
                 {
+                    // 新しいカテゴリは選択中のカテゴリの背景色を受け継ぐ
+                    ListBox list = TestDb.Find<ListBox>(dialog, "CateglistBox");
+                    list.SelectedItem = "設計";
                     TestDb.Find<TextBox>(dialog, "txtCategName").Text = "開発";
                     TestDb.Press(dialog, "文字");
                     TestDb.Press(dialog, "追加");
                     TestDb.Find<TextBox>(dialog, "txtCategName").Text = "削除用";
                     TestDb.Press(dialog, "追加");
 
-                    ListBox list = TestDb.Find<ListBox>(dialog, "CateglistBox");
+                    // 取り消した色ダイアログは文字色を変えない
                     list.SelectedItem = "設計";
+                    TestDb.Press(dialog, "文字");
                     TestDb.Find<TextBox>(dialog, "txtCategName").Text = "設計2";
                     TestDb.Press(dialog, "適用");
                     list.SelectedItem = "削除用";
@@ -174,6 +181,8 @@ namespace com.rennebex.kybernetes.tests
 
             List<CategoryData> saved = CategoryDataAccessor.getObject.getAllCategory();
             Assert.Equal(new[] { "設計2", "開発" }, saved.Select(c => c.Category));
+            Assert.Equal(-16711936, saved[0].FRColor);
+            Assert.Equal(-16777216, saved[1].BGColor);
 
             D("add 新機能 @:A F:30 C:開発 D:20261213");
             Assert.Equal(2, TestDb.Task(10).CategID);
@@ -184,6 +193,15 @@ namespace com.rennebex.kybernetes.tests
         [Fact]
         public void TimeAreaSettingAddsChangesDeletesAndSaves()
         {
+            // 一覧を作り直すと選択が外れ、項目の無い選択変更が起きる
+            using (var setting = new view.TimeAreaSetting())
+            {
+                setting.setTimeareaList(TimeAreaDataAccessor.getObject.getAllTimeArea());
+                ListBox areas = TestDb.Find<ListBox>(setting, "TimeareaListBox");
+                areas.SelectedIndex = 0;
+                areas.SelectedIndex = -1;
+            }
+
             D("timearea",
                 TestDb.Later(dialog =>
                 {
@@ -191,10 +209,17 @@ namespace com.rennebex.kybernetes.tests
                     TestDb.Find<TextBox>(dialog, "txtFrom").Text = "22:00";
                     TestDb.Find<TextBox>(dialog, "txtTo").Text = "23:30";
                     TestDb.Press(dialog, "追加");
+                    // 既にある A と同じキーは小文字でも追加しない
+                    TestDb.Find<TextBox>(dialog, "txtArea").Text = "a";
+                    TestDb.Press(dialog, "追加");
 
                     ListBox list = TestDb.Find<ListBox>(dialog, "TimeareaListBox");
                     list.SelectedIndex = 0;
                     TestDb.Find<TextBox>(dialog, "txtFrom").Text = "08:00";
+                    TestDb.Press(dialog, "適用");
+                    // 他の項目のキーには変えない
+                    list.SelectedIndex = 1;
+                    TestDb.Find<TextBox>(dialog, "txtArea").Text = "C";
                     TestDb.Press(dialog, "適用");
                     list.SelectedIndex = 3;
                     TestDb.Find<TextBox>(dialog, "txtArea").Text = string.Empty;
@@ -301,6 +326,10 @@ namespace com.rennebex.kybernetes.tests
 
             RichTextBox console = TestDb.Find<RichTextBox>(form, "rConsole");
             console.Select(console.Text.LastIndexOf("\nlist\n") + 1, 5);
+            TestDb.Invoke(form, "rConsole_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal("list", Clipboard.GetText());
+            // 何も選ばないクリックはクリップボードを変えない
+            console.Select(0, 0);
             TestDb.Invoke(form, "rConsole_MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal("list", Clipboard.GetText());
         }

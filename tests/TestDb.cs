@@ -186,6 +186,8 @@ namespace com.rennebex.kybernetes.tests
                     return;
                 }
                 handled.Add(dialog);
+                // 閉じれば、再び開いたとき（色ダイアログのように同じフォームでも）もう一度応答する
+                dialog.VisibleChanged += (o, a) => handled.Remove(dialog);
                 if (queue.Count > 0)
                 {
                     queue.Dequeue()(dialog);

@@ -54,6 +54,7 @@ namespace com.rennebex.kybernetes.view
             dialog.StartPosition = FormStartPosition.CenterParent;
             dialog.setCategoryList(arg);
             dialog.ShowDialog();
+            dialog.Dispose();
         }
         #endregion
 
@@ -63,6 +64,7 @@ namespace com.rennebex.kybernetes.view
             Credit dialog = new Credit();
             dialog.StartPosition = FormStartPosition.CenterParent;
             dialog.ShowDialog();
+            dialog.Dispose();
         }
         #endregion
         internal string invokeExpDialog()
@@ -104,6 +106,7 @@ namespace com.rennebex.kybernetes.view
             dialog.StartPosition = FormStartPosition.CenterParent;
             dialog.setTimeareaList(arg);
             dialog.ShowDialog();
+            dialog.Dispose();
         }
         #endregion
 
@@ -353,6 +356,7 @@ namespace com.rennebex.kybernetes.view
             dialog.ImeMode = imeMode;
             dialog.Owner = this;
             DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
             if (result == DialogResult.OK)
             {
                 // Returns whatever the dialog last stored; if it never sets the property, an older
@@ -407,6 +411,7 @@ namespace com.rennebex.kybernetes.view
             dialog.setDropData(list);
             dialog.Owner = this;
             DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
             if (result == DialogResult.OK)
             {
                 return this.InputDialogData;
@@ -427,6 +432,7 @@ namespace com.rennebex.kybernetes.view
             dialog.setDropData(list);
             dialog.Owner = this;
             DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
             if (result == DialogResult.OK)
             {
                 return this.InputDialogData;
@@ -437,8 +443,13 @@ namespace com.rennebex.kybernetes.view
 
         private void rConsole_MouseUp(object sender, MouseEventArgs e)
         {
-            // Selecting text with the mouse copies it, trimmed, straight to the clipboard.
-            Clipboard.SetDataObject(this.rConsole.SelectedText.Trim());
+            // Selecting text with the mouse copies it, trimmed, straight to the clipboard. A click
+            // that selects nothing leaves the clipboard as it was.
+            string selected = this.rConsole.SelectedText.Trim();
+            if (selected != string.Empty)
+            {
+                Clipboard.SetDataObject(selected);
+            }
             this.txtInput.Focus();
             this.txtInput.Select(this.txtInput.Text.Length, 0);
         }

@@ -57,9 +57,8 @@ namespace com.rennebex.kybernetes.view {
         }
 
         private void btnSetFR_Click(object sender, EventArgs e) {
-            // The dialog result is not checked, so closing the dialog still copies whatever Color
-            // it currently holds.
-            this.FrColorDialog.ShowDialog();
+            // A cancelled dialog leaves the colour as it was.
+            if (this.FrColorDialog.ShowDialog() != DialogResult.OK) { return; }
             this.frColor = this.FrColorDialog.Color;
             this.lblSample.ForeColor = this.frColor;
         }
@@ -115,6 +114,7 @@ namespace com.rennebex.kybernetes.view {
             CategoryData dat = new CategoryData();
             dat.Category = this.txtCategName.Text;
             dat.FRColor = this.frColor.ToArgb();
+            dat.BGColor = this.bgColor.ToArgb();
 
             // IDの新規割当
             int max = 0;

@@ -39,6 +39,11 @@ namespace com.rennebex.kybernetes.view
         /// <param name="e">イベント引数</param>
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Rebuilding the list clears the selection and raises this event with no item.
+            if (this.TimeareaListBox.SelectedItem == null)
+            {
+                return;
+            }
             // Only the first character of the item text is used as the key, which matches the
             // one-character limit of txtArea.
             var target = this.TimeareaListBox.SelectedItem.ToString().Substring(0, 1);
@@ -111,18 +116,18 @@ namespace com.rennebex.kybernetes.view
             if (this.txtArea.Text == String.Empty) { return; }
 
             var query = from data in innerList
-                        where data.AreaStr == txtArea.Text
+                        where data.AreaStr == txtArea.Text.ToUpper()
                         select data;
 
-            // An existing entry with the same key stops the add. The comparison is case-sensitive
-            // and the text is kept as typed here.
+            // An existing entry with the same key stops the add. The key is stored in upper case,
+            // as Apply does.
             foreach (var bean in query)
             {
                 return;
             }
 
             var newData = new TimeAreaData();
-            newData.AreaStr = txtArea.Text;
+            newData.AreaStr = txtArea.Text.ToUpper();
             // The times are parsed by TimeComponent. MaxLength 5 fits text such as "09:30".
             newData.StartTime = new TimeComponent(txtFrom.Text);
             newData.EndTime = new TimeComponent(txtTo.Text);
@@ -139,6 +144,9 @@ namespace com.rennebex.kybernetes.view
         /// <param name="e">イベント引数</param>
         private void btnAply_Click(object sender, EventArgs e)
         {
+            // The key of another existing entry is not taken over.
+            if (this.txtArea.Text.ToUpper() != targetForChg && innerList.Any(data => data.AreaStr == this.txtArea.Text.ToUpper())) { return; }
+
             var query = from data in innerList
                         where data.AreaStr == targetForChg
                         select data;
@@ -154,7 +162,7 @@ namespace com.rennebex.kybernetes.view
                     break;
                 }
 
-                // Apply stores the key in upper case, unlike Add.
+                // Apply stores the key in upper case, as Add does.
                 bean.AreaStr = this.txtArea.Text.ToUpper();
                 bean.StartTime = new TimeComponent(this.txtFrom.Text);
                 bean.EndTime = new TimeComponent(this.txtTo.Text);
