@@ -41,6 +41,8 @@ namespace com.rennebex.kybernetes.tests
         {
             Assert.Equal("タスクNo.10「資料作成」を追加しました。", D("add 資料作成 @:a F:1.5h C:設計 D:20261214"));
             Assert.Equal("タスクNo.35「次」を追加しました。", D("add 次 @:B F:30 C:設計 D:1213 N:35"));
+            // コロンの無いキー文字は本文として扱う
+            Assert.Equal("タスクNo.40「c」を追加しました。", D("add c @:B F:30 C:設計 D:1213"));
 
             TaskData added = TestDb.Task(10);
             Assert.Equal("A", added.TimeArea);
@@ -61,8 +63,9 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal(60, changed.ForecastMin);
             Assert.Equal("見直し", changed.Contents);
             Assert.Equal("D:20261214", "D:" + TestDb.Task(30).DoDate.getDateString("yyyyMMdd"));
-            D("upd 30 D:20261213");
+            D("upd 30 D:20261213 c");
             Assert.Equal("20261213", TestDb.Task(30).DoDate.getDateString("yyyyMMdd"));
+            Assert.Equal("c", TestDb.Task(30).Contents);
         }
 
         [Fact]
@@ -421,9 +424,10 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("不明なコマンドです。", D("xyzzy"));
-            foreach (string line in new[] { "start", "start x", "start 10 later", "end x", "upd x", "upd 99 @:C",
-                "del", "del x", "del f:x t:20", "repeat 10 maybe", "chnum 10 x", "charea 10", "link ls",
-                "log verbose", "sum", "find", "date" })
+            foreach (string line in new[] { "start", "start x", "start 10 later", "end x", "upd", "upd x", "upd 99 @:C",
+                "del", "del x", "del f:x t:20", "del f 10 t 20", "del t:30 x", "repeat 10 maybe", "chnum 10 x",
+                "charea 10", "charea 10 a1", "clcomment", "delay 10 ab", "link ls", "log verbose", "sum", "sum 10 x",
+                "find", "date" })
             {
                 Assert.Equal(line + ":無効なパラメータです。", line + ":" + D(line));
             }

@@ -54,7 +54,8 @@ namespace com.rennebex.kybernetes.command
                 if (actionName != arg.ToLower())
                 {
                     string[] kv = arg.Split(':');
-                    switch (kv[0].ToUpper())
+                    // A word without a colon is plain text, even when it is a key letter such as C.
+                    switch (kv.Length > 1 ? kv[0].ToUpper() : string.Empty)
                     {
                         case "@"://タイムエリア:
                             // The slot must be a single character; anything else is dropped

@@ -37,9 +37,12 @@ namespace com.rennebex.kybernetes.command
 
         public void split(String arguments)
         {
-            // args[1] is read without a length check, so a bare "upd" throws instead of failing
-            // split.
+            // A bare "upd" leaves _data null, so the split fails.
             String[] args = arguments.Split(' ');
+            if (args.Length < 2)
+            {
+                return;
+            }
 
             // 第一引数はコマンド upd として、第二引数をタスク ID とする。
             String taskId = args[1];
@@ -75,10 +78,10 @@ namespace com.rennebex.kybernetes.command
             foreach (String code in codes)
             {
                 // Options have the form key:value, such as "@:A", "D:0615", "C:name" or "F:1.5h".
-                // A key without a colon makes cod[1] throw.
+                // A word without a colon is the contents, even when it is a key letter such as C.
                 String[] cod = code.Split(':');
 
-                switch (cod[0].ToUpper())
+                switch (cod.Length > 1 ? cod[0].ToUpper() : string.Empty)
                 {
                     case "@":
                         // アルファベット１文字。

@@ -3,6 +3,7 @@ using com.rennebex.kybernetes.data;
 using com.rennebex.kybernetes.data.accessor;
 using com.rennebex.kybernetes.view;
 using System;
+using System.Linq;
 
 namespace com.rennebex.kybernetes.command.CRUD
 {
@@ -52,22 +53,23 @@ namespace com.rennebex.kybernetes.command.CRUD
             else // length が 3 以上あった時
             {
                 // Three or more pieces are read as f:N and t:N options in any order. Unknown keys
-                // are skipped, and a later duplicate overwrites an earlier one.
+                // are skipped, and a later duplicate overwrites an earlier one. Both options must
+                // be given; the order of from and to is never checked.
+                bool hasFrom = false;
+                bool hasTo = false;
                 for (int i = 1; i < list.Length; i++)
                 {
                     String[] prms = list[i].Split(':');
 
-                    // A word without a colon makes prms[1] throw.
+                    // An f or t without a colon has no value, and fails the split.
                     if (String.Equals(prms[0].ToLower(), "f"))
                     {
                         // from の時
                         int from;
-                        if (Int32.TryParse(prms[1], out from))
+                        if (Int32.TryParse(prms.ElementAtOrDefault(1), out from))
                         {
                             this.targetIDFrom = from;
-                            // A single valid option sets isValid, so "del f:3 x" succeeds with
-                            // targetIDTo left at 0. The order of from and to is never checked.
-                            isValid = true;
+                            hasFrom = true;
                         }
                         else
                         {
@@ -79,10 +81,10 @@ namespace com.rennebex.kybernetes.command.CRUD
                     {
                         // to の時
                         int to;
-                        if (Int32.TryParse(prms[1], out to))
+                        if (Int32.TryParse(prms.ElementAtOrDefault(1), out to))
                         {
                             this.targetIDTo = to;
-                            isValid = true;
+                            hasTo = true;
                         }
                         else
                         {
@@ -91,6 +93,7 @@ namespace com.rennebex.kybernetes.command.CRUD
                         }
                     }
                 }
+                isValid = hasFrom && hasTo;
             }
         }
 

@@ -28,9 +28,8 @@ namespace com.rennebex.kybernetes.command.Control
 
             String arg = splitData[2];
 
-            // Matches when the argument contains any letter anywhere, not only when it is a single
-            // letter; "a1" is accepted as "A1".
-            if (Regex.IsMatch(arg, "[a-zA-Z]"))
+            // The area must be a single letter; "a1" is rejected.
+            if (Regex.IsMatch(arg, "^[a-zA-Z]$"))
             {
                 nextTimeArea = arg.ToUpper();
                 isValid = true;

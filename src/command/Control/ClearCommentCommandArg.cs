@@ -24,9 +24,13 @@ namespace com.rennebex.kybernetes.command.Control
 
         public void split(string arguments)
         {
-            // A second word is required; with only one word, indexing splitByWord[1] throws
-            // IndexOutOfRangeException.
+            // A second word is required; with only one word the split fails.
             String[] splitByWord = arguments.Split(' ');
+            if (splitByWord.Length < 2)
+            {
+                this.splitResult = false;
+                return;
+            }
 
             // Only the text after the first colon becomes the date; the text before it is not
             // checked.

@@ -16,8 +16,8 @@ namespace com.rennebex.kybernetes.command.Control
             {
                 // The third word can take three forms. Input written as yyyy/MM/dd loses its
                 // slashes and becomes yyyyMMdd. A word of up to three characters is a day count,
-                // such as 7 or -2, and non-numeric text throws in Convert.ToInt32. Anything longer
-                // goes to DateComponent unchanged.
+                // such as 7 or -2, and non-numeric text fails the split. Anything longer goes to
+                // DateComponent unchanged.
                 if (splitData[2].Contains("/"))
                 {
                     // yyyyMMddで文字列入力された場合
@@ -26,7 +26,13 @@ namespace com.rennebex.kybernetes.command.Control
                 else if (splitData[2].Length < 4)
                 {
                     // 日数で入力された場合
-                    DateToSkip = Convert.ToInt32(splitData[2]);
+                    int days;
+                    if (!int.TryParse(splitData[2], out days))
+                    {
+                        isValid = false;
+                        return;
+                    }
+                    DateToSkip = days;
                 }
                 else
                 {

@@ -29,9 +29,15 @@ namespace com.rennebex.kybernetes.command.reference
 
                 for (int i = 1; i < set.Length;i++ )
                 {
-                    // Convert.ToInt32 throws on a non-numeric token instead of marking the split
-                    // as invalid; an extra space yields an empty token and throws.
-                    targetData.Add(System.Convert.ToInt32(set[i]));
+                    // A non-numeric token fails the split; an extra space yields an empty token and
+                    // fails too.
+                    int id;
+                    if (!int.TryParse(set[i], out id))
+                    {
+                        this.isvalid = false;
+                        return;
+                    }
+                    targetData.Add(id);
                 }
             }
         }
