@@ -365,7 +365,7 @@ namespace com.rennebex.kybernetes.tests
             D("ls 20261214");
             Assert.Equal("翌日作業", TestDb.PanelRows.Single()[5].Text);
 
-            Assert.Equal("ls->", D("link ls -"));
+            Assert.Equal("リンク ls を削除しました。", D("link ls -"));
             Assert.Equal("リンク ls は存在しないため、削除できません。", D("link ls -"));
             Assert.Equal("不明なコマンドです。", D("ls"));
         }
@@ -432,7 +432,24 @@ namespace com.rennebex.kybernetes.tests
                 Assert.Equal(line + ":無効なパラメータです。", line + ":" + D(line));
             }
             Assert.Equal("削除対象がありません。", D("del f:40 t:90"));
-            Assert.Equal("対象データが見つかりません。", D("end 99"));
+            foreach (string line in new[] { "end 99", "start 99 9:00", "check 99 9:00", "prj 99 x", "tag 99 x", "cltag 99",
+                "delay 99 20261220" })
+            {
+                Assert.Equal(line + ":対象データが見つかりません。", line + ":" + D(line));
+            }
+        }
+
+        [Fact]
+        public void FailedWritesAreReportedAsErrors()
+        {
+            seed();
+            D("start 10 9:00");
+            D("end 10 9:40");
+            TestDb.Run("user.db", "create trigger locked before update of ENDTIME, PROJECT, FORCASTMIN on TBL_TASK "
+                + "begin select raise(abort, 'locked'); end");
+            Assert.Equal("予期せぬエラーが発生いたしました。", D("check 20"));
+            Assert.Equal("予期せぬエラーが発生いたしました。", D("prj 20 projA"));
+            Assert.Equal("予期せぬエラーが発生いたしました。", D("upd 20 F:20"));
         }
     }
 }

@@ -66,6 +66,8 @@ namespace com.rennebex.kybernetes.tests
             Assert.True(box.IsDisposed);
             Assert.Equal("処理を中断しました。", D("add 資料作成", key(Keys.Escape)));
             Assert.Equal("処理を中断しました。", D("add 資料作成 D:20261213 @:A", TestDb.Click("Cancel")));
+            Assert.Equal("見積時間に不備がありました。お手数ですが最初からやり直してください。",
+                D("add 資料作成 D:20261213 @:A C:設計", TestDb.Input("1.5")));
             Assert.Null(TestDb.Task(10));
         }
 
@@ -87,6 +89,9 @@ namespace com.rennebex.kybernetes.tests
             Assert.Equal("C", changed.TimeArea);
             Assert.Equal(60, changed.ForecastMin);
             Assert.Equal("処理を中断しました。", D("upd 10", TestDb.Click("Cancel")));
+            Assert.Equal("見積時間に不備がありました。お手数ですが最初からやり直してください。", D("upd 10",
+                TestDb.Input("見直し"), TestDb.Input("20261214"), TestDb.Input("c"), TestDb.Input("設計"), TestDb.Input("abc")));
+            Assert.Equal(60, TestDb.Task(10).ForecastMin);
         }
 
         [Fact]
@@ -94,6 +99,7 @@ namespace com.rennebex.kybernetes.tests
         {
             seed();
             Assert.Equal("タスク10を12/15に延期しました。", D("delay 10", TestDb.Input("2")));
+            Assert.Equal("日数に不備がありました。お手数ですが最初からやり直してください。", D("delay 10", TestDb.Input("ab")));
             Assert.Equal("プロジェクトを設定しました。", D("prj 10", TestDb.Input("projA")));
             Assert.Equal("projA", TestDb.Task(10).Project);
             Assert.Equal("処理を中断しました。", D("prj 20", TestDb.Click("Cancel")));
@@ -119,6 +125,14 @@ namespace com.rennebex.kybernetes.tests
             D("start 30 9:00");
             Assert.Equal("タスク 30 を終了します。", D("end 30 9:30", TestDb.Input("0")));
             Assert.Null(TestDb.Task(40));
+
+            // check も次回を作り、その日付を伝える。数値でない答えや取り消しでは次回を作らない。
+            D("repeat 20 on");
+            Assert.Equal("タスク 20 を終了します。次回は12/14です。", D("check 20 10:00", TestDb.Input("1")));
+            Assert.Equal("タスク 40 を終了します。次回は登録しませんでした。", D("check 40 10:00", TestDb.Input("x")));
+            Assert.Equal("タスク 10 を終了します。次回は登録しませんでした。", D("report 10 10:00", TestDb.Click("Yes"), TestDb.Input("")));
+            Assert.Equal("タスク 30 を終了します。次回は登録しませんでした。", D("end 30 10:00", TestDb.Click("Yes"), TestDb.Click("Cancel")));
+            Assert.Null(TestDb.Task(50));
         }
 
         [Fact]

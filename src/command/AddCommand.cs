@@ -152,8 +152,8 @@ namespace com.rennebex.kybernetes.command
                 }
 
                 // A trailing h means hours: 1.5h becomes 90 minutes. decimal.ToInt32 truncates, so
-                // 0.01h gives 0. A number that does not parse leaves ForecastMin at 0 without a
-                // message.
+                // 0.01h gives 0. An hour number that does not parse leaves ForecastMin at 0 without
+                // a message.
                 if (temp.ToLower().EndsWith("h"))
                 {
                     string string_decimal = temp.Substring(0, temp.Length - 1);
@@ -166,8 +166,14 @@ namespace com.rennebex.kybernetes.command
                 }
                 else
                 {
-                    // Input without h must be a whole number, or Convert.ToInt32 throws.
-                    newTask.ForecastMin = Convert.ToInt32(temp);
+                    // Input without h must be a whole number; anything else ends the command.
+                    int forecastMin;
+                    if (!int.TryParse(temp, out forecastMin))
+                    {
+                        message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
+                        return false;
+                    }
+                    newTask.ForecastMin = forecastMin;
                 }
             }
 

@@ -55,13 +55,19 @@ namespace com.rennebex.kybernetes.command
                 // 繰り返しタスクであるかを調査。
                 if (TaskDataAccessor.getObject.isRepeatTask(arg.sortID))
                 {
-                    // Answering 0 ends the repetition; any other answer must parse as an integer
-                    // number of days.
+                    // Answering 0 ends the repetition; a cancel or an answer that is not an integer
+                    // number of days adds no next task and says so.
                     string cycleDay = this.form.showInputBox("次回は何日後ですか？0の場合は繰り返しません。", "1");
+                    int days;
                     if (cycleDay != "0")
                     {
+                        if (!System.Int32.TryParse(cycleDay, out days))
+                        {
+                            this.message = "タスク " + arg.sortID + " を終了します。次回は登録しませんでした。";
+                            return true;
+                        }
                         // 次の作業内容をInsert
-                        taskData.DoDate.addDate(System.Int32.Parse(cycleDay));
+                        taskData.DoDate.addDate(days);
                         taskData.TaskID = TaskDataAccessor.getObject.getMaxTaskID();
                         taskData.SortID = TaskDataAccessor.getObject.getMaxSortID();
 

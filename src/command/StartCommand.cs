@@ -43,7 +43,13 @@ namespace com.rennebex.kybernetes.command
             }
             else
             {
-                // Manual mode uses the time given in the argument.
+                // Manual mode uses the time given in the argument. A missing task reports
+                // DataNotFound, as auto mode does.
+                if (!param.dataExists())
+                {
+                    errorType = ErrorType.DataNotFound;
+                    return false;
+                }
                 return accessor.startTask(param.sortID, param.StartTime);
             }
         }

@@ -128,16 +128,27 @@ namespace com.rennebex.kybernetes.command
                 }
                 else
                 {
-                    // Anything without h must be a whole number of minutes; other text throws
-                    // here.
-                    reqData.ForecastMin = Convert.ToInt32(timeString);
+                    // Anything without h must be a whole number of minutes; other text ends the
+                    // update.
+                    int forecastMin;
+                    if (!int.TryParse(timeString, out forecastMin))
+                    {
+                        this.message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
+                        return false;
+                    }
+                    reqData.ForecastMin = forecastMin;
                 }
                 #endregion
             }
 
             TaskDataAccessor acsr = TaskDataAccessor.getObject;
+            if (!acsr.updateTask(reqData))
+            {
+                this.message = string.Empty;
+                return false;
+            }
             this.message = "タスクNo." + reqData.SortID + "を更新しました。";
-            return acsr.updateTask(reqData);
+            return true;
         }
 
         protected override string turnMessage()

@@ -15,6 +15,12 @@ namespace com.rennebex.kybernetes.command.Control
         protected override bool execute()
         {
             AddProjectCommandArg arg = (AddProjectCommandArg)this.argument;
+            // A missing task reports DataNotFound before any dialog opens.
+            if (!arg.dataExists())
+            {
+                this.errorType = ErrorType.DataNotFound;
+                return false;
+            }
 
             string projectName;
 
@@ -36,10 +42,14 @@ namespace com.rennebex.kybernetes.command.Control
                 projectName = arg.prjName;
             }
 
+            // The success message is set only after the update, so a failed update reports
+            // DefaultErrorMessage.
+            if (!TaskDataAccessor.getObject.updateProjectofTask(arg.sortID, projectName))
+            {
+                return false;
+            }
             this.message = "プロジェクトを設定しました。";
-            // The success message is set before the update, so a failed update also reports it
-            // through turnErrorMessage.
-            return TaskDataAccessor.getObject.updateProjectofTask(arg.sortID, projectName);
+            return true;
         }
 
         protected override string turnMessage()

@@ -16,6 +16,12 @@ namespace com.rennebex.kybernetes.command.Control
         {
             AddTagCommandArg commandArg = (AddTagCommandArg)argument;
             TaskDataAccessor access = TaskDataAccessor.getObject;
+            // A missing task reports DataNotFound before any dialog opens.
+            if (!commandArg.dataExists())
+            {
+                errorType = ErrorType.DataNotFound;
+                return false;
+            }
 
             String selectTagName;
 

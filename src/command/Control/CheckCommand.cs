@@ -41,7 +41,7 @@ namespace com.rennebex.kybernetes.command.Control
                     var nextTime = dataAcsr.getNextStartTime(bean.DoDate);
                     if (nextTime != null && nextTime.IsValid) {
                         return dataAcsr.startTask(bean.SortID, nextTime) &&
-                            (!dataAcsr.endTask(bean.SortID, nextTime) || repeatCheck(bean));
+                            dataAcsr.endTask(bean.SortID, nextTime) && repeatCheck(bean);
                     } else { 
                         message = "終了しているタスクが無いため、自動設定できません。"
                             +"最初は時刻を手動設定してください。";
@@ -54,7 +54,11 @@ namespace com.rennebex.kybernetes.command.Control
                     return false;
                 }
             } else {
-                // 手動モードの場合
+                // 手動モードの場合。無いタスクは自動モードと同じく DataNotFound とする。
+                if (bean == null) {
+                    errorType = ErrorType.DataNotFound;
+                    return false;
+                }
                 return dataAcsr.startTask(param.sortID, param.reportTime) &&
                        dataAcsr.endTask(param.sortID, param.reportTime) &&
                     repeatCheck(bean);
@@ -66,7 +70,12 @@ namespace com.rennebex.kybernetes.command.Control
         /// </summary>
         protected override string turnMessage()
         {
-            return "タスク "+param.sortID+" をチェック完了しました。";
+            // A repeat sets its own message with the next date.
+            if (string.IsNullOrEmpty(message)) {
+                return "タスク "+param.sortID+" をチェック完了しました。";
+            } else {
+                return message;
+            }
         }
 
         /// <summary>
@@ -105,13 +114,19 @@ namespace com.rennebex.kybernetes.command.Control
                     "次回は何日後ですか？0の場合は繰り返しません。",
                     "1");
 
-                // Only the exact text "0" skips the repeat. Anything else goes to int.Parse, which
-                // throws FormatException on non-numeric input.
+                // Only the exact text "0" skips the repeat. A cancel or an answer that is not a
+                // whole number adds no next task and says so.
+                int days;
                 if (dateToAdd != "0")
                 {
+                    if (!int.TryParse(dateToAdd, out days))
+                    {
+                        this.message = "タスク " + this.param.sortID + " を終了します。次回は登録しませんでした。";
+                        return true;
+                    }
                     // Shifts the fetched bean's date in place. With DoDate 03/10 and input 3, the
                     // copy is dated 03/13.
-                    _newData.DoDate.addDate(int.Parse(dateToAdd));
+                    _newData.DoDate.addDate(days);
                     // Both IDs come from the accessor's max getters before the bean is inserted as
                     // a new task.
                     _newData.TaskID = TaskDataAccessor.getObject.getMaxTaskID();

@@ -19,6 +19,11 @@ namespace com.rennebex.kybernetes.command.Control
             // The argument must be a ClearTagCommandArg, or the cast throws InvalidCastException.
             var param = (ClearTagCommandArg)argument;
             var id = param.sortID;
+            if (!param.dataExists())
+            {
+                errorType = ErrorType.DataNotFound;
+                return false;
+            }
 
             // The accessor's result is the command's result. A failure shows the default error
             // text.

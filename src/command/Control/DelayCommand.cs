@@ -13,6 +13,7 @@ namespace com.rennebex.kybernetes.command.Control
     {
         private int taskID;
         private DateComponent retDate;
+        private string message;
 
         protected override bool execute()
         {
@@ -51,14 +52,24 @@ namespace com.rennebex.kybernetes.command.Control
                         temp = "0";
                     }
 
-                    // Text that is not a whole number makes Convert.ToInt32 throw a
-                    // FormatException.
-                    retDate.addDate(Convert.ToInt32(temp));
+                    // Text that is not a whole number ends the command.
+                    int days;
+                    if (!int.TryParse(temp, out days))
+                    {
+                        message = "日数に不備がありました。お手数ですが最初からやり直してください。";
+                        return false;
+                    }
+                    retDate.addDate(days);
                 }
             }
             else
             {
-                // 日付の指定がある場合はその値で実施
+                // 日付の指定がある場合はその値で実施。無いタスクは DataNotFound とする。
+                if (!commandArg.dataExists())
+                {
+                    this.errorType = ErrorType.DataNotFound;
+                    return false;
+                }
                 retDate = commandArg.nextDate;
             }
 
@@ -77,7 +88,8 @@ namespace com.rennebex.kybernetes.command.Control
 
         protected override string turnErrorMessage()
         {
-            return DefaultErrorMessage;
+            if (string.IsNullOrEmpty(message)) return DefaultErrorMessage;
+            return message;
         }
 
         protected override string turnSplitErrorMessage()

@@ -61,15 +61,20 @@ namespace com.rennebex.kybernetes.command.Control
                 //繰り返し処理
                 if(TaskDataAccessor.getObject.isRepeatTask(param.sortID))
                 {
-                    // Text other than a number makes int.Parse throw; an empty answer also throws.
+                    // A cancel, a blank answer or text other than a number adds no next task.
                     string nextDate = this.form.showInputBox("次回は何日後ですか？0の場合は繰り返しません。", "1");
 
-                    // Only the exact text 0 skips repeating; 00 or a blank answer goes on to the
-                    // parse below.
+                    // Only the exact text 0 skips repeating; 00 goes on to the parse below.
+                    int days;
                     if(nextDate != "0")
                     {
+                        if (!int.TryParse(nextDate, out days))
+                        {
+                            this.message = "タスク " + param.sortID + " を終了します。次回は登録しませんでした。";
+                            return true;
+                        }
                         //次回のタスクを追加
-                        data.DoDate .addDate(int.Parse(nextDate));
+                        data.DoDate .addDate(days);
 
                         // The new task reuses the current maximum IDs as returned; whether they
                         // need to be incremented is left to the accessor.

@@ -73,8 +73,9 @@ namespace com.rennebex.kybernetes.command.SYSTEM
                 }
             }
 
-            // The success text is built for both add and remove, e.g. "ls->list".
-            retStr = param.ShortcutStr + "->" + param.BaseCommandStr;
+            // The success text shows the new link, e.g. "ls->list", or the removed one.
+            retStr = param.removeMode ? "リンク " + param.ShortcutStr + " を削除しました。"
+                : param.ShortcutStr + "->" + param.BaseCommandStr;
 
             return retVal;
         }
