@@ -21,7 +21,7 @@ namespace com.rennebex.kybernetes.command
             param = (DateCommandArg)this.argument;
 
             // The result of setToday decides between the success and error messages.
-            return SettingDataAccessor.getObject.setToday(((DateCommandArg)argument).TodayDateComp);
+            return SettingDataAccessor.getObject.setToday(param.TodayDateComp);
         }
 
         /// <summary>

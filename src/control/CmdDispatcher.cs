@@ -87,7 +87,7 @@ namespace com.rennebex.kybernetes.control
                     // Any failure, including unresolved types, collapses to one generic message;
                     // details go only into the application exception.
                     retVal = "エラーが発生しました。";
-                    KybernetesApplicationException input = new KybernetesApplicationException(e);
+                    new KybernetesApplicationException(e);
                 }
             }
             else

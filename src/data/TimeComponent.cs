@@ -29,7 +29,7 @@ namespace com.rennebex.kybernetes.data
         /// <summary>
         /// 時間換算の合計
         /// </summary>
-        internal decimal TotalHour { get { return hour + (minute / (decimal)60); } }
+        internal decimal TotalHour { get { return hour + (minute / 60m); } }
 
         /// <summary>
         /// 初期化チェック
@@ -202,7 +202,7 @@ namespace com.rennebex.kybernetes.data
         /// </summary>
         private void minuteToTime(int minute)
         {
-            decimal dMinute = (decimal)minute;
+            decimal dMinute = minute;
             // 分が0以下の場合に、空として扱う。
             if(dMinute <= 0) {
                 IsValid = false;
@@ -218,7 +218,7 @@ namespace com.rennebex.kybernetes.data
         {
             // The difference is absolute, so argument order does not matter: 9:00 against 10:30
             // gives 90 either way.
-            return decimal.ToInt32((decimal)Math.Abs( TotalMinute - from.TotalMinute));
+            return Math.Abs( TotalMinute - from.TotalMinute);
         }
 
         internal TimeComponent getSubtractionComponent(TimeComponent from)

@@ -26,8 +26,7 @@ namespace com.rennebex.kybernetes.command.Control
         {
             var dataAcsr = TaskDataAccessor.getObject;
 
-            var _param = (CheckCommandArg)argument;
-            param = _param;
+            param = (CheckCommandArg)argument;
 
             var bean = dataAcsr.getTask(param.sortID);
 

@@ -18,7 +18,6 @@ namespace com.rennebex.kybernetes.command.Control
         {
             // The argument must be a ClearTagCommandArg, or the cast throws InvalidCastException.
             var param = (ClearTagCommandArg)argument;
-            var id = param.sortID;
             if (!param.dataExists())
             {
                 errorType = ErrorType.DataNotFound;
@@ -27,7 +26,7 @@ namespace com.rennebex.kybernetes.command.Control
 
             // The accessor's result is the command's result. A failure shows the default error
             // text.
-            return TaskDataAccessor.getObject.clearTagOfTask(id);
+            return TaskDataAccessor.getObject.clearTagOfTask(param.sortID);
         }
 
         /// <summary>

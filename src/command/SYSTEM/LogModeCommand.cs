@@ -23,8 +23,7 @@ namespace com.rennebex.kybernetes.command.SYSTEM
         /// <returns>成功したらtrue 失敗したらfalse</returns>
         protected override bool execute()
         {
-            var _param = (LogModeCommandArg)argument;
-            param = _param;
+            param = (LogModeCommandArg)argument;
 
             var dataAcc = SettingDataAccessor.getObject;
 

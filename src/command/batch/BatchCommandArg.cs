@@ -22,8 +22,6 @@ namespace com.rennebex.kybernetes.command.batch
         {
             String[] splits = arguments.Split(' ');
 
-            String command = splits[0].ToLower();
-
             // With no path given, the caller must let the user pick a file; BatchFilePath and
             // BatchArguments stay null.
             if (splits.Length == 1)

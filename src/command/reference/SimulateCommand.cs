@@ -16,22 +16,18 @@ namespace com.rennebex.kybernetes.command.reference
         {
             SimulateCommandArg arg = (SimulateCommandArg)this.argument;
 
-            DateComponent target;
-            SettingDataAccessor setting = SettingDataAccessor.getObject;
-            target = arg.targetDate;
-            // The return value is not used here.
-            setting.getToday();
-            TaskDataAccessor task = TaskDataAccessor.getObject;
+            DateComponent target = arg.targetDate;
+            TaskDataAccessor accessor = TaskDataAccessor.getObject;
 
             List<TaskData> list;
             List<string> outputMsg = new List<string>();
             if (target != null)
             {
-                list = task.getDailyTaskList(target);
+                list = accessor.getDailyTaskList(target);
             }
             else
             {
-                list = task.getToDayTaskList();
+                list = accessor.getToDayTaskList();
             }
             // An empty list counts as a failure, so the message is shown as an error.
             if (list.Count == 0)

@@ -70,8 +70,7 @@ namespace com.rennebex.kybernetes.data.DAO {
         /// </summary>
         internal decimal forecastHour {
             get {
-                decimal dividend = (decimal)this.forecastMin;
-                return decimal.Round(dividend / 60m, 2);
+                return decimal.Round(this.forecastMin / 60m, 2);
             }
             set {
                 this.forecastMin = decimal.ToInt32(value * 60m);

@@ -43,9 +43,9 @@ namespace com.rennebex.kybernetes.data.accessor
                     result = new CategoryData();
                     // Only the first matching row is read even if the name matches several.
                     reader.Read();
-                    result.CategId = Convert.ToInt32(reader["CategID"].ToString()); ;
-                    result.BGColor = Convert.ToInt32(reader["BGCOLOR"].ToString()); ;
-                    result.FRColor = Convert.ToInt32(reader["FRCOLOR"].ToString()); ;
+                    result.CategId = Convert.ToInt32(reader["CategID"].ToString());
+                    result.BGColor = Convert.ToInt32(reader["BGCOLOR"].ToString());
+                    result.FRColor = Convert.ToInt32(reader["FRCOLOR"].ToString());
                 }
             });
 
@@ -66,10 +66,10 @@ namespace com.rennebex.kybernetes.data.accessor
                 {
                     result = new CategoryData();
                     reader.Read();
-                    result.CategId = Convert.ToInt32(reader["CategID"].ToString()); ;
-                    result.Category = reader["Category"].ToString(); ;
-                    result.BGColor = Convert.ToInt32(reader["BGCOLOR"].ToString()); ;
-                    result.FRColor = Convert.ToInt32(reader["FRCOLOR"].ToString()); ;
+                    result.CategId = Convert.ToInt32(reader["CategID"].ToString());
+                    result.Category = reader["Category"].ToString();
+                    result.BGColor = Convert.ToInt32(reader["BGCOLOR"].ToString());
+                    result.FRColor = Convert.ToInt32(reader["FRCOLOR"].ToString());
                 }
             });
 

@@ -435,8 +435,7 @@ namespace com.rennebex.kybernetes.data.accessor
                 sqls.Add(bean);
             }
 
-            var bean2 = new MultiSQLRunnningBean(SqlDictionary.suppressCompleteTask, new List<object>());
-            sqls.Add(bean2);
+            sqls.Add(new MultiSQLRunnningBean(SqlDictionary.suppressCompleteTask, new List<object>()));
 
             return TaskDBConnection.Connection.updateData(sqls);
         }

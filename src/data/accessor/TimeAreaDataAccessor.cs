@@ -53,8 +53,7 @@ namespace com.rennebex.kybernetes.data.accessor
             {
                 // Each calc item is added as is, upcast to TimeAreaData, so callers get the same
                 // objects with the narrower type.
-                TimeAreaData obj = calc;
-                retList.Add(obj);
+                retList.Add(calc);
             }
 
             return retList;
