@@ -117,11 +117,11 @@ namespace com.rennebex.kybernetes.command
                     return false;
                 }
 
-                CategoryData categID = access.getCategoryFromName(stringCategName);
+                CategoryData categData = access.getCategoryFromName(stringCategName);
 
-                if (categID != null)
+                if (categData != null)
                 {
-                    newTask.CategID = categID.CategId;
+                    newTask.CategID = categData.CategId;
                 }
                 else
                 {
@@ -137,38 +137,38 @@ namespace com.rennebex.kybernetes.command
             // 0 counts as "no estimate", so an explicit 0 also brings up the prompt.
             if (newTask.ForecastMin == 0)
             {
-                // 見積时间が無い場合は入力を求める
-                string temp = form.showInputBox("見積時間を分単位で入力してください。", "0");
-                if (temp == null)
+                // 見積時間が無い場合は入力を求める
+                string forecastStr = form.showInputBox("見積時間を分単位で入力してください。", "0");
+                if (forecastStr == null)
                 {
                     message = "処理を中断しました。";
                     return false;
                 }
 
                 // An empty answer means 0 minutes.
-                if (temp == string.Empty)
+                if (forecastStr == string.Empty)
                 {
-                    temp = "0";
+                    forecastStr = "0";
                 }
 
                 // A trailing h means hours: 1.5h becomes 90 minutes. decimal.ToInt32 truncates, so
                 // 0.01h gives 0. An hour number that does not parse leaves ForecastMin at 0 without
                 // a message.
-                if (temp.ToLower().EndsWith("h"))
+                if (forecastStr.ToLower().EndsWith("h"))
                 {
-                    string string_decimal = temp.Substring(0, temp.Length - 1);
-                    decimal decimalMax;
+                    string string_decimal = forecastStr.Substring(0, forecastStr.Length - 1);
+                    decimal forecastHour;
 
-                    if (decimal.TryParse(string_decimal, out decimalMax))
+                    if (decimal.TryParse(string_decimal, out forecastHour))
                     {
-                        newTask.ForecastMin = decimal.ToInt32(decimalMax * 60);
+                        newTask.ForecastMin = decimal.ToInt32(forecastHour * 60);
                     }
                 }
                 else
                 {
                     // Input without h must be a whole number; anything else ends the command.
                     int forecastMin;
-                    if (!int.TryParse(temp, out forecastMin))
+                    if (!int.TryParse(forecastStr, out forecastMin))
                     {
                         message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
                         return false;
@@ -177,19 +177,19 @@ namespace com.rennebex.kybernetes.command
                 }
             }
 
-            TaskDataAccessor access2 = TaskDataAccessor.getObject;
+            TaskDataAccessor taskAccessor = TaskDataAccessor.getObject;
 
             // タスク連番は取得して登録する
-            newTask.TaskID = access2.getMaxTaskID();
+            newTask.TaskID = taskAccessor.getMaxTaskID();
 
             // TaskID always comes from getMaxTaskID; SortID does so only when none was given.
             if (newTask.SortID == 0)
             {
-                newTask.SortID = access2.getMaxSortID();
+                newTask.SortID = taskAccessor.getMaxSortID();
             }
 
             //dbにインサートして、okならば、エラーならfalseを返す
-            if (access2.insertTask(newTask))
+            if (taskAccessor.insertTask(newTask))
             {
                 // message is set on both branches so that turnMessage and turnErrorMessage can
                 // report it.

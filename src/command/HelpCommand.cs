@@ -18,8 +18,8 @@ namespace com.rennebex.kybernetes.command
             List<HelpData> resultData;
             List<string> helpResult;
             List<string> resultText;
-            HelpData resultText2;
-            string resultStr;
+            HelpData helpData;
+            string aliasStr;
 
             switch (commandArg.SubCommandType)
             {
@@ -52,23 +52,23 @@ namespace com.rennebex.kybernetes.command
 
                     resultText = new List<string>();
 
-                    resultText2 = commAccessor.getHelpData(commandArg.HelpCommandStr);
+                    helpData = commAccessor.getHelpData(commandArg.HelpCommandStr);
 
                     // A name with no help data is the only failure in this command, and
                     // turnErrorMessage's "unknown command" text is written for it.
-                    if (resultText2 != null)
+                    if (helpData != null)
                     {
-                        resultStr = commAccessor.getAlies(commandArg.HelpCommandStr);
+                        aliasStr = commAccessor.getAlies(commandArg.HelpCommandStr);
                         
                         resultText.Add(string.Empty);
                         resultText.Add(" HELP " + commandArg.HelpCommandStr);
                         resultText.Add(string.Empty);
-                        resultText.Add(resultText2.cmdSummary);
+                        resultText.Add(helpData.cmdSummary);
                         resultText.Add(string.Empty);
                         resultText.Add("alies:");
-                        resultText.Add(resultStr);
+                        resultText.Add(aliasStr);
                         resultText.Add(string.Empty);
-                        resultText.Add(resultText2.cmdDetail);
+                        resultText.Add(helpData.cmdDetail);
 
                         form.addMultiText(resultText);
                     }

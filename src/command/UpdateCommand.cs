@@ -29,8 +29,9 @@ namespace com.rennebex.kybernetes.command
 
             string Date;
             string timearea;
+            string categName;
             string timeString;
-            decimal workMin;
+            decimal workHour;
             string workString;
 
             if (arg.changeDialog)
@@ -85,22 +86,21 @@ namespace com.rennebex.kybernetes.command
                 CategoryData currCategory = categoryAcsr.getCategoryFromID(reqData.CategID);
                 if (currCategory == null)
                 {
-                    // The timearea variable is reused to hold the chosen category name.
-                    timearea = this.form.showDropBoxInputBox(categoryForDropDownList, "カテゴリを入力してください。");
+                    categName = this.form.showDropBoxInputBox(categoryForDropDownList, "カテゴリを入力してください。");
                 }
                 else
                 {
-                    timearea = this.form.showDropBoxInputBox(categoryForDropDownList, "カテゴリを入力してください。",currCategory.Category);
+                    categName = this.form.showDropBoxInputBox(categoryForDropDownList, "カテゴリを入力してください。",currCategory.Category);
                 }
-                if (timearea == null)
+                if (categName == null)
                 {
                     this.message = "処理を中断しました。";
                     return false;
                 }
-                CategoryData currCategory2 = categoryAcsr.getCategoryFromName(timearea);
-                if (currCategory2 != null)
+                CategoryData selectedCategory = categoryAcsr.getCategoryFromName(categName);
+                if (selectedCategory != null)
                 {
-                    reqData.CategID = currCategory2.CategId;
+                    reqData.CategID = selectedCategory.CategId;
                 }
                 else
                 {
@@ -121,9 +121,9 @@ namespace com.rennebex.kybernetes.command
                 if (timeString.ToLower().EndsWith("h"))
                 {
                     workString = timeString.Substring(0, timeString.Length - 1);
-                    if (decimal.TryParse(workString, out workMin))
+                    if (decimal.TryParse(workString, out workHour))
                     {
-                        reqData.ForecastMin = decimal.ToInt32(workMin * 60);
+                        reqData.ForecastMin = decimal.ToInt32(workHour * 60);
                     }
                 }
                 else

@@ -79,24 +79,24 @@ namespace com.rennebex.kybernetes.command
             {
                 // Options have the form key:value, such as "@:A", "D:0615", "C:name" or "F:1.5h".
                 // A word without a colon is the contents, even when it is a key letter such as C.
-                String[] cod = code.Split(':');
+                String[] kv = code.Split(':');
 
-                switch (cod.Length > 1 ? cod[0].ToUpper() : string.Empty)
+                switch (kv.Length > 1 ? kv[0].ToUpper() : string.Empty)
                 {
                     case "@":
                         // アルファベット１文字。
-                        if (cod[1].Length == 1)
+                        if (kv[1].Length == 1)
                         {
-                            _data.TimeArea = cod[1];
+                            _data.TimeArea = kv[1];
                             changeDialog = false;
                         }
 
                         break;
                     case "D":
                         // 予定月日。
-                        if (cod[1].Length == 4 || cod[1].Length == 8)
+                        if (kv[1].Length == 4 || kv[1].Length == 8)
                         {
-                            _data.DoDate = new DateComponent(cod[1]);
+                            _data.DoDate = new DateComponent(kv[1]);
 
                             changeDialog = false;
                         }
@@ -105,27 +105,27 @@ namespace com.rennebex.kybernetes.command
                     case "C":
                         // カテゴリ
 
-                        CategoryData cd = CategoryDataAccessor.getObject.getCategoryFromName(cod[1]);
+                        CategoryData cData = CategoryDataAccessor.getObject.getCategoryFromName(kv[1]);
                         // An unknown category name is skipped without error; continue moves on to
                         // the next option.
-                        if (cd == null)
+                        if (cData == null)
                         {
                             continue;
                         }
-                        _data.Category = cod[1];
-                        _data.CategID = cd.CategId;
+                        _data.Category = kv[1];
+                        _data.CategID = cData.CategId;
                         changeDialog = false;
 
                         break;
                     case "F":
                         // 見込み（分）。
-                        if (cod[1].ToLower().EndsWith("h"))
+                        if (kv[1].ToLower().EndsWith("h"))
                         {
                             // Hours are converted to minutes: "1.5h" gives 1.5 * 60 = 90.
                             // Decimal.ToInt32 truncates, so "0.01h" gives 0.
-                            String tmp = cod[1].Substring(0, cod[1].Length - 1);
+                            String durHour = kv[1].Substring(0, kv[1].Length - 1);
                             decimal hour;
-                            if (!Decimal.TryParse(tmp, out hour))
+                            if (!Decimal.TryParse(durHour, out hour))
                             {
                                 continue;
                             }
@@ -135,7 +135,7 @@ namespace com.rennebex.kybernetes.command
                         else
                         {
                             decimal min;
-                            if (!Decimal.TryParse(cod[1], out min))
+                            if (!Decimal.TryParse(kv[1], out min))
                             {
                                 continue;
                             }
@@ -150,7 +150,7 @@ namespace com.rennebex.kybernetes.command
                         // コンテンツ
                         if (!String.IsNullOrEmpty(_data.Contents))
                         {
-                            _data.Contents = cod[0];
+                            _data.Contents = kv[0];
                             changeDialog = false;
                         }
 

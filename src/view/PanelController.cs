@@ -60,29 +60,29 @@ namespace com.rennebex.kybernetes.view
                 FRColor = Color.FromArgb(data.FrColor);
             }
 
-            FontStyle bs, f;
-            float f1;
-            int ih;
+            FontStyle textStyle, minuteStyle;
+            float fontSize;
+            int rowHeight;
 
             // Row size is picked by the larger of planned and actual minutes: 90 or more gives
             // font 10 and height 24, 60 to 89 gives height 20, below that height 16.
             if (data.ForecastMin >= 90 || data.RealMin >= 90)
             {
-                f1 = 10;
-                ih = 24;
+                fontSize = 10;
+                rowHeight = 24;
 
                 // Completion is checked before the start state, so a finished task is always
                 // struck through and grayed even if it also has a start time.
                 if (data.isComplete)
                 {
-                    bs = FontStyle.Strikeout;
-                    f = FontStyle.Strikeout;
+                    textStyle = FontStyle.Strikeout;
+                    minuteStyle = FontStyle.Strikeout;
                     FRColor = Color.Gray;
                 }
                 else if (data.StartTime.IsValid)
                 {
-                    f = FontStyle.Underline;
-                    bs = FontStyle.Bold | FontStyle.Underline;
+                    minuteStyle = FontStyle.Underline;
+                    textStyle = FontStyle.Bold | FontStyle.Underline;
                 }
                 else if (data.ForecastMin >= 120 || data.RealMin >= 120)
                 {
@@ -90,79 +90,79 @@ namespace com.rennebex.kybernetes.view
                     // never passes and the else side decides the style.
                     if (data.StartTime.IsValid)
                     {
-                        f = FontStyle.Underline;
-                        bs = FontStyle.Bold | FontStyle.Underline;
+                        minuteStyle = FontStyle.Underline;
+                        textStyle = FontStyle.Bold | FontStyle.Underline;
                     }
                     else
                     {
                         // For a task of 120 minutes or more that has not started, only the minute
                         // columns turn bold; the other columns stay regular.
-                        bs = FontStyle.Regular;
-                        f = FontStyle.Bold;
+                        textStyle = FontStyle.Regular;
+                        minuteStyle = FontStyle.Bold;
                     }
                 }
                 else
                 {
-                    f = FontStyle.Regular;
-                    bs = FontStyle.Regular;
+                    minuteStyle = FontStyle.Regular;
+                    textStyle = FontStyle.Regular;
                 }
             }
             else if (data.ForecastMin >= 60 || data.RealMin >= 60)
             {
-                f1 = 9;
-                ih = 20;
+                fontSize = 9;
+                rowHeight = 20;
 
                 if (data.isComplete)
                 {
-                    f = FontStyle.Strikeout;
-                    bs = FontStyle.Strikeout;
+                    minuteStyle = FontStyle.Strikeout;
+                    textStyle = FontStyle.Strikeout;
                     FRColor = Color.Gray;
                 }
                 else if (data.StartTime.IsValid)
                 {
-                    f = FontStyle.Underline;
-                    bs = FontStyle.Bold | FontStyle.Underline;
+                    minuteStyle = FontStyle.Underline;
+                    textStyle = FontStyle.Bold | FontStyle.Underline;
                 }
                 else
                 {
-                    f = FontStyle.Regular;
-                    bs = FontStyle.Regular;
+                    minuteStyle = FontStyle.Regular;
+                    textStyle = FontStyle.Regular;
                 }
             }
             else
             {
-                f1 = 9;
-                ih = 16;
+                fontSize = 9;
+                rowHeight = 16;
 
                 if (data.isComplete)
                 {
-                    f = FontStyle.Strikeout;
-                    bs = FontStyle.Strikeout;
+                    minuteStyle = FontStyle.Strikeout;
+                    textStyle = FontStyle.Strikeout;
                     FRColor = Color.Gray;
                 }
                 else if (data.StartTime.IsValid)
                 {
-                    f = FontStyle.Underline;
-                    bs = FontStyle.Bold | FontStyle.Underline;
+                    minuteStyle = FontStyle.Underline;
+                    textStyle = FontStyle.Bold | FontStyle.Underline;
                 }
                 else
                 {
-                    f = FontStyle.Regular;
-                    bs = FontStyle.Regular;
+                    minuteStyle = FontStyle.Regular;
+                    textStyle = FontStyle.Regular;
                 }
             }
 
-            // Extra width beyond 825 pixels goes entirely to the contents column; j is clamped at
-            // zero so a narrower panel never shrinks the columns.
-            int ix = this.baseForm.getPanelSize();
-            int j = ix - 825;
-            if (j < 0)
+            // Extra width beyond 825 pixels goes entirely to the contents column; paddingForRowline
+            // is clamped at zero so a narrower panel never shrinks the columns.
+            int panelWidth = this.baseForm.getPanelSize();
+            int paddingForRowline = panelWidth - 825;
+            if (paddingForRowline < 0)
             {
-                j = 0;
+                paddingForRowline = 0;
             }
-            // k is the left edge of the hour column; every column after contents is offset from it
-            // so they all shift right together when the panel widens.
-            int k = 395 + j;
+            // basePos is the left edge of the hour column; every column after contents is offset
+            // from it so they all shift right together when the panel widens.
+            int basePos = 395 + paddingForRowline;
 
             // The field keeps only the last row's SortID, and one handler instance serves every
             // row built by this controller.
@@ -183,28 +183,28 @@ namespace com.rennebex.kybernetes.view
             //リピートタスク
             //コメント
             //タグ
-            rowPanel.Controls.Add(new CustomLabel((data.SortID).ToString(), FRColor, FontStyle.Regular, 9, 0, 41, ih, ContentAlignment.MiddleRight));
-            rowPanel.Controls.Add(new CustomLabel(data.DoDate.getDateString(), FRColor, bs, 9, 40, 56, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.DoDate.getDowStr(), FRColor, bs, 9, 95, 26, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.TimeArea, FRColor, bs, 9, 120, 21, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.Category, FRColor, bs, 9, 140, 81, ih));
-            rowPanel.Controls.Add(new CustomLabel(data.Contents, FRColor, bs, 9, 220, 175 + j, ih));
-            rowPanel.Controls.Add(new CustomLabel(data.getForcastHourStr, FRColor, f, f1, k, 51, ih, ContentAlignment.MiddleRight));
-            rowPanel.Controls.Add(new CustomLabel(data.ForecastMin.ToString(), FRColor, f, f1, (k + 50), 51, ih, ContentAlignment.MiddleRight));
-            rowPanel.Controls.Add(new CustomLabel(data.RealMin.ToString(), FRColor, f, f1, (k + 100), 51, ih, ContentAlignment.MiddleRight));
-            rowPanel.Controls.Add(new CustomLabel(data.StartTime.ToString(), FRColor, bs, 9, (k + 150), 61, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.EndTime.ToString(), FRColor, bs, 9, (k + 210), 61, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.Project, FRColor, bs, 9, (k + 270), 81, ih));
-            rowPanel.Controls.Add(new CustomLabel(data.IsRepeat == 1 ? "R" : "", FRColor, bs, 9, (k + 350), 21, ih, ContentAlignment.MiddleCenter));
-            rowPanel.Controls.Add(new CustomLabel(data.HasComment == 1 ? "*" : "", FRColor, bs, 9, (k + 370), 21, ih, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel((data.SortID).ToString(), FRColor, FontStyle.Regular, 9, 0, 41, rowHeight, ContentAlignment.MiddleRight));
+            rowPanel.Controls.Add(new CustomLabel(data.DoDate.getDateString(), FRColor, textStyle, 9, 40, 56, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.DoDate.getDowStr(), FRColor, textStyle, 9, 95, 26, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.TimeArea, FRColor, textStyle, 9, 120, 21, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.Category, FRColor, textStyle, 9, 140, 81, rowHeight));
+            rowPanel.Controls.Add(new CustomLabel(data.Contents, FRColor, textStyle, 9, 220, 175 + paddingForRowline, rowHeight));
+            rowPanel.Controls.Add(new CustomLabel(data.getForcastHourStr, FRColor, minuteStyle, fontSize, basePos, 51, rowHeight, ContentAlignment.MiddleRight));
+            rowPanel.Controls.Add(new CustomLabel(data.ForecastMin.ToString(), FRColor, minuteStyle, fontSize, (basePos + 50), 51, rowHeight, ContentAlignment.MiddleRight));
+            rowPanel.Controls.Add(new CustomLabel(data.RealMin.ToString(), FRColor, minuteStyle, fontSize, (basePos + 100), 51, rowHeight, ContentAlignment.MiddleRight));
+            rowPanel.Controls.Add(new CustomLabel(data.StartTime.ToString(), FRColor, textStyle, 9, (basePos + 150), 61, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.EndTime.ToString(), FRColor, textStyle, 9, (basePos + 210), 61, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.Project, FRColor, textStyle, 9, (basePos + 270), 81, rowHeight));
+            rowPanel.Controls.Add(new CustomLabel(data.IsRepeat == 1 ? "R" : "", FRColor, textStyle, 9, (basePos + 350), 21, rowHeight, ContentAlignment.MiddleCenter));
+            rowPanel.Controls.Add(new CustomLabel(data.HasComment == 1 ? "*" : "", FRColor, textStyle, 9, (basePos + 370), 21, rowHeight, ContentAlignment.MiddleCenter));
             // Only a marker is shown in the tag column; the full tag text is passed as the
             // tooltip.
-            rowPanel.Controls.Add(new CustomLabel(String.IsNullOrEmpty(data.Tags) ? "" : "*", FRColor, bs, 9, (k + 390), 21, ih, ContentAlignment.MiddleCenter, data.Tags));
+            rowPanel.Controls.Add(new CustomLabel(String.IsNullOrEmpty(data.Tags) ? "" : "*", FRColor, textStyle, 9, (basePos + 390), 21, rowHeight, ContentAlignment.MiddleCenter, data.Tags));
 
             rowPanel.Location = new Point(0, point);
             // Width matches the widened column layout, and height follows the row height chosen
             // above.
-            rowPanel.Size = new Size(825 + j, ih);
+            rowPanel.Size = new Size(825 + paddingForRowline, rowHeight);
 
             rowPanel.TabStop = false;
 

@@ -39,7 +39,7 @@ namespace com.rennebex.kybernetes.view
             this.TimeareaListBox.Name = "TimeareaListBox";
             this.TimeareaListBox.Size = new System.Drawing.Size(236, 148);
             this.TimeareaListBox.TabIndex = 7;
-            this.TimeareaListBox.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
+            this.TimeareaListBox.SelectedIndexChanged += new System.EventHandler(this.TimeareaListBox_SelectedIndexChanged);
             // 
             // txtArea
             // 

@@ -37,7 +37,7 @@ namespace com.rennebex.kybernetes.view
         /// </summary>
         /// <param name="sender">送信元オブジェクト</param>
         /// <param name="e">イベント引数</param>
-        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void TimeareaListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Rebuilding the list clears the selection and raises this event with no item.
             if (this.TimeareaListBox.SelectedItem == null)

@@ -36,8 +36,8 @@ namespace com.rennebex.kybernetes.command.Control
             // checked.
             if (splitByWord[1].Contains(":"))
             {
-                String[] wk2 = splitByWord[1].Split(':');
-                this.delDate = new DateComponent(wk2[1]);
+                String[] dateParts = splitByWord[1].Split(':');
+                this.delDate = new DateComponent(dateParts[1]);
                 this.splitResult = true;
                 return;
             }

@@ -11,7 +11,7 @@ namespace com.rennebex.kybernetes.command.Control
     /// </summary>
     class DelayCommand : AbCommand
     {
-        private int taskID;
+        private int sortID;
         private DateComponent retDate;
         private string message;
 
@@ -19,7 +19,7 @@ namespace com.rennebex.kybernetes.command.Control
         {
             DelayCommandArg commandArg = (DelayCommandArg)argument;
 
-            taskID = commandArg.sortID;
+            sortID = commandArg.sortID;
 
             // 日付の指定が無い場合はデータを取得して進める
             if (commandArg.nextDate == null)
@@ -45,16 +45,16 @@ namespace com.rennebex.kybernetes.command.Control
                 else
                 {
                     // 引数がない場合は日数を入力させる
-                    String temp = form.showInputBox("何日先に延ばしますか？");
+                    String daysStr = form.showInputBox("何日先に延ばしますか？");
                     // A null or empty answer counts as 0 days.
-                    if (String.IsNullOrEmpty(temp))
+                    if (String.IsNullOrEmpty(daysStr))
                     {
-                        temp = "0";
+                        daysStr = "0";
                     }
 
                     // Text that is not a whole number ends the command.
                     int days;
-                    if (!int.TryParse(temp, out days))
+                    if (!int.TryParse(daysStr, out days))
                     {
                         message = "日数に不備がありました。お手数ですが最初からやり直してください。";
                         return false;
@@ -79,11 +79,11 @@ namespace com.rennebex.kybernetes.command.Control
         }
 
         /// <summary>
-        /// Reads taskID and retDate, which are set only by execute.
+        /// Reads sortID and retDate, which are set only by execute.
         /// </summary>
         protected override string turnMessage()
         {
-            return "タスク" + taskID + "を" + retDate.getDateString() + "に延期しました。";
+            return "タスク" + sortID + "を" + retDate.getDateString() + "に延期しました。";
         }
 
         protected override string turnErrorMessage()

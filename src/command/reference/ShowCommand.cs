@@ -45,25 +45,25 @@ namespace com.rennebex.kybernetes.command.reference
 
             resultText.Add(timeInfo);
 
-            string timeInfo2 = string.Empty;
+            string startEndInfo = string.Empty;
 
             // Only valid times are printed. When only the end time is valid, the line begins with
             // a space.
             if (resultData.StartTime.IsValid)
             {
-                timeInfo2 += resultData.StartTime.ToString() + "開始";
+                startEndInfo += resultData.StartTime.ToString() + "開始";
             }
 
             if (resultData.EndTime.IsValid)
             {
-                timeInfo2 += " " + resultData.EndTime.ToString() + "終了";
+                startEndInfo += " " + resultData.EndTime.ToString() + "終了";
             }
 
             // Each optional line is added only when it has content, so the number of output lines
             // varies.
-            if (!String.IsNullOrEmpty(timeInfo2))
+            if (!String.IsNullOrEmpty(startEndInfo))
             {
-                resultText.Add(timeInfo2);
+                resultText.Add(startEndInfo);
             }
 
             string infoOption = string.Empty;
@@ -83,9 +83,9 @@ namespace com.rennebex.kybernetes.command.reference
                 resultText.Add(infoOption);
             }
 
-            List<CommentData> result = CommentDataAccessor.getObject.getComment(resultData.TaskID);
+            List<CommentData> comments = CommentDataAccessor.getObject.getComment(resultData.TaskID);
 
-            foreach(CommentData data in result)
+            foreach(CommentData data in comments)
             {
                 resultText.Add("------ " + data.CreateDateStr + " ------");
                 resultText.Add(data.Comment);

@@ -17,7 +17,7 @@ namespace com.rennebex.kybernetes.command.reference
 
             List<int> sortIds = cArg.targetData;
 
-            int allincMin = 0;
+            int allForecastMin = 0;
             int allRealMin = 0;
 
             foreach (int sortid in sortIds)
@@ -28,20 +28,20 @@ namespace com.rennebex.kybernetes.command.reference
                 // exist.
                 if (data != null)
                 {
-                    allincMin += data.ForecastMin;
+                    allForecastMin += data.ForecastMin;
                     allRealMin += data.RealMin;
                 }
             }
 
             // Totals are shown both as clock text and as raw minutes, for example 90 minutes
             // alongside its clock form.
-            TimeComponent incTime = new TimeComponent(allincMin);
+            TimeComponent forecastTime = new TimeComponent(allForecastMin);
             TimeComponent realTime = new TimeComponent(allRealMin);
 
             List<string> strList = new List<string>();
 
             strList.Add("合計：");
-            strList.Add("予想時間：" + incTime.ToString() + " ( " + incTime.TotalMinute + " 分)");
+            strList.Add("予想時間：" + forecastTime.ToString() + " ( " + forecastTime.TotalMinute + " 分)");
             strList.Add("実績時間：" + realTime.ToString() + " ( " + realTime.TotalMinute + " 分)");
 
             form.addMultiText(strList);

@@ -530,8 +530,8 @@ namespace com.rennebex.kybernetes.data.accessor
         {
             // The tag is passed plain and as a LIKE pattern so the query can tell whether the task
             // already carries it.
-            string SerachTag = '%'+tag+'%';
-            List<object> args = new List<object> { tag,SerachTag,tag, targetSortID };
+            string searchTag = '%'+tag+'%';
+            List<object> args = new List<object> { tag,searchTag,tag, targetSortID };
 
             return TaskDBConnection.Connection.updateData(SqlDictionary.addTag, args);
         }

@@ -10,7 +10,7 @@ namespace com.rennebex.kybernetes.data.connection
     delegate void TransitData(SQLiteDataReader reader);
     /// <summary>
     /// データベース接続の抽象クラス。
-    /// SQLteを使って接続を行います。
+    /// SQLiteを使って接続を行います。
     /// </summary>
     abstract class DBConnection
     {
@@ -39,14 +39,14 @@ namespace com.rennebex.kybernetes.data.connection
                     {
                         // クエリをセットする
                         command.CommandText = sql;
-                        SQLiteParameter p1;
+                        SQLiteParameter sqlParameter;
                         // Parameters are unnamed and bound by position, so list order must match
                         // the placeholder order in the SQL.
                         foreach (object param in parameters)
                         {
-                            p1 = command.CreateParameter();
-                            p1.Value = param;
-                            command.Parameters.Add(p1);
+                            sqlParameter = command.CreateParameter();
+                            sqlParameter.Value = param;
+                            command.Parameters.Add(sqlParameter);
                         }
 
                         // クエリを実行する
@@ -96,12 +96,12 @@ namespace com.rennebex.kybernetes.data.connection
                         {
                             // クエリをセットする
                             command.CommandText = sql;
-                            SQLiteParameter p1;
+                            SQLiteParameter sqlParameter;
                             foreach (object param in parameters)
                             {
-                                p1 = command.CreateParameter();
-                                p1.Value = param;
-                                command.Parameters.Add(p1);
+                                sqlParameter = command.CreateParameter();
+                                sqlParameter.Value = param;
+                                command.Parameters.Add(sqlParameter);
                             }
                             // クエリを実行する
                             command.ExecuteNonQuery();
@@ -154,12 +154,12 @@ namespace com.rennebex.kybernetes.data.connection
                             {
                                 // クエリをセットする
                                 command.CommandText = bean.SQL;
-                                SQLiteParameter p1;
+                                SQLiteParameter sqlParameter;
                                 foreach (object param in bean.Parameters)
                                 {
-                                    p1 = command.CreateParameter();
-                                    p1.Value = param;
-                                    command.Parameters.Add(p1);
+                                    sqlParameter = command.CreateParameter();
+                                    sqlParameter.Value = param;
+                                    command.Parameters.Add(sqlParameter);
                                 }
                                 // クエリを実行する
                                 command.ExecuteNonQuery();
