@@ -1,4 +1,6 @@
 using com.rennebex.kybernetes.control;
+using com.rennebex.kybernetes.data.accessor;
+using com.rennebex.kybernetes.data.DAO;
 using com.rennebex.kybernetes.view;
 
 namespace com.rennebex.kybernetes.command
@@ -108,6 +110,46 @@ namespace com.rennebex.kybernetes.command
         internal string getMessage()
         {
             return this.message;
+        }
+
+        /// <summary>
+        /// 繰り返しタスクであれば次回が何日後かを尋ね、次回のタスクを登録します。
+        /// </summary>
+        /// <param name="sortID">終了したタスクの番号</param>
+        /// <param name="task">終了したタスク。日付を進めて次回のタスクとして登録します。</param>
+        /// <returns>次回についてのメッセージ。繰り返さない場合はnull</returns>
+        protected string registerNextTask(int sortID, TaskData task)
+        {
+            TaskDataAccessor accessor = TaskDataAccessor.getObject;
+            if (!accessor.isRepeatTask(sortID))
+            {
+                return null;
+            }
+
+            string answer = form.showInputBox("次回は何日後ですか？0の場合は繰り返しません。", "1");
+
+            // Only the exact text "0" skips the repeat. A cancel or an answer that is not a whole
+            // number adds no next task and says so.
+            if (answer == "0")
+            {
+                return null;
+            }
+            int days;
+            if (!int.TryParse(answer, out days))
+            {
+                return "タスク " + sortID + " を終了します。次回は登録しませんでした。";
+            }
+
+            // Shifts the fetched task's date in place and inserts it under new IDs. With DoDate
+            // 03/10 and input 3, the copy is dated 03/13.
+            task.DoDate.addDate(days);
+            task.TaskID = accessor.getMaxTaskID();
+            task.SortID = accessor.getMaxSortID();
+            accessor.insertTask(task);
+            // The copy is flagged as repeating, so ending it prompts again.
+            accessor.setRepeatTask(task.SortID, true);
+
+            return "タスク " + sortID + " を終了します。次回は" + task.DoDate.getDateString() + "です。";
         }
 
         /// <summary>

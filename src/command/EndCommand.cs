@@ -52,35 +52,9 @@ namespace com.rennebex.kybernetes.command
             // 終了時刻を登録する
             if (TaskDataAccessor.getObject.endTask(arg.sortID, arg.EndTime))
             {
-                // 繰り返しタスクであるかを調査。
-                if (TaskDataAccessor.getObject.isRepeatTask(arg.sortID))
-                {
-                    // Answering 0 ends the repetition; a cancel or an answer that is not an integer
-                    // number of days adds no next task and says so.
-                    string cycleDay = this.form.showInputBox("次回は何日後ですか？0の場合は繰り返しません。", "1");
-                    int days;
-                    if (cycleDay != "0")
-                    {
-                        if (!System.Int32.TryParse(cycleDay, out days))
-                        {
-                            this.message = "タスク " + arg.sortID + " を終了します。次回は登録しませんでした。";
-                            return true;
-                        }
-                        // 次の作業内容をInsert
-                        taskData.DoDate.addDate(days);
-                        taskData.TaskID = TaskDataAccessor.getObject.getMaxTaskID();
-                        taskData.SortID = TaskDataAccessor.getObject.getMaxSortID();
-
-                        TaskDataAccessor.getObject.insertTask(taskData);
-                        // The new copy is flagged as repeating so ending it will prompt again.
-                        TaskDataAccessor.getObject.setRepeatTask(taskData.SortID, true);
-
-                        this.message = "タスク " + arg.sortID + " を終了します。次回は"+taskData.DoDate.getDateString()+"です。";
-                        return true;
-                    }
-                }
-
-                this.message = "タスク " + arg.sortID + " を終了します。";
+                // 繰り返しタスクであれば次回を登録する。
+                this.message = registerNextTask(arg.sortID, taskData)
+                    ?? "タスク " + arg.sortID + " を終了します。";
                 return true;
             }
 

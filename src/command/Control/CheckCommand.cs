@@ -107,49 +107,8 @@ namespace com.rennebex.kybernetes.command.Control
         private bool repeatCheck(TaskData _newData)
         {
             // The repeat flag is looked up by the command's sortID, not the bean's.
-            if (TaskDataAccessor.getObject.isRepeatTask(param.sortID))
-            {
-                String dateToAdd = form.showInputBox(
-                    "次回は何日後ですか？0の場合は繰り返しません。",
-                    "1");
-
-                // Only the exact text "0" skips the repeat. A cancel or an answer that is not a
-                // whole number adds no next task and says so.
-                int days;
-                if (dateToAdd != "0")
-                {
-                    if (!int.TryParse(dateToAdd, out days))
-                    {
-                        this.message = "タスク " + this.param.sortID + " を終了します。次回は登録しませんでした。";
-                        return true;
-                    }
-                    // Shifts the fetched bean's date in place. With DoDate 03/10 and input 3, the
-                    // copy is dated 03/13.
-                    _newData.DoDate.addDate(days);
-                    // Both IDs come from the accessor's max getters before the bean is inserted as
-                    // a new task.
-                    _newData.TaskID = TaskDataAccessor.getObject.getMaxTaskID();
-                    _newData.SortID = TaskDataAccessor.getObject.getMaxSortID();
-
-                    TaskDataAccessor.getObject.insertTask(_newData);
-                    // The flag is copied to the new task so that its own check will offer a repeat
-                    // again.
-                    TaskDataAccessor.getObject.setRepeatTask(_newData.SortID,true);
-
-                    this.message = "タスク " + this.param.sortID + " を終了します。"
-                        + "次回は" + _newData.DoDate.getDateString() + "です。";
-
-                    return true;
-                }
-                else
-                {
-                    return true;
-                }
-            }
-            else
-            {
-                return true;
-            }
+            this.message = registerNextTask(param.sortID, _newData);
+            return true;
         }
     }
 }

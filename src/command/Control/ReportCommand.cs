@@ -59,40 +59,8 @@ namespace com.rennebex.kybernetes.command.Control
             if(TaskDataAccessor.getObject.endTask(param.sortID,param.reportTime))
             {
                 //繰り返し処理
-                if(TaskDataAccessor.getObject.isRepeatTask(param.sortID))
-                {
-                    // A cancel, a blank answer or text other than a number adds no next task.
-                    string nextDate = this.form.showInputBox("次回は何日後ですか？0の場合は繰り返しません。", "1");
-
-                    // Only the exact text 0 skips repeating; 00 goes on to the parse below.
-                    int days;
-                    if(nextDate != "0")
-                    {
-                        if (!int.TryParse(nextDate, out days))
-                        {
-                            this.message = "タスク " + param.sortID + " を終了します。次回は登録しませんでした。";
-                            return true;
-                        }
-                        //次回のタスクを追加
-                        data.DoDate .addDate(days);
-
-                        // The new task reuses the current maximum IDs as returned; whether they
-                        // need to be incremented is left to the accessor.
-                        data.TaskID = TaskDataAccessor.getObject.getMaxTaskID();
-                        data.SortID = TaskDataAccessor.getObject.getMaxSortID();
-
-                        TaskDataAccessor.getObject.insertTask(data);
-                        // Sets the repeat flag separately after insert, so the copy keeps
-                        // repeating.
-                        TaskDataAccessor.getObject.setRepeatTask(data.SortID ,true);
-
-                        message = "タスク " + param.sortID + " を終了します。次回は" + data.DoDate.getDateString() + "です。";
-
-                        return true;
-                    }
-                }
-
-                this.message = "タスク " + param.sortID + " を終了します。";
+                this.message = registerNextTask(param.sortID, data)
+                    ?? "タスク " + param.sortID + " を終了します。";
 
                 return true;
             }
