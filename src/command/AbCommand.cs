@@ -113,6 +113,36 @@ namespace com.rennebex.kybernetes.command
         }
 
         /// <summary>
+        /// 見積時間の入力を分に直してタスクに設定します。末尾に h があれば時間として読みます。
+        /// </summary>
+        /// <param name="task">設定先のタスク</param>
+        /// <param name="answer">見積時間の入力</param>
+        /// <returns>分の入力が整数でない場合はfalse</returns>
+        protected bool setForecast(TaskData task, string answer)
+        {
+            // A trailing h means hours: 1.5h becomes 90 minutes. decimal.ToInt32 truncates, so
+            // 0.01h gives 0. An hour number that does not parse leaves ForecastMin as it was.
+            if (answer.ToLower().EndsWith("h"))
+            {
+                decimal hour;
+                if (decimal.TryParse(answer.Substring(0, answer.Length - 1), out hour))
+                {
+                    task.ForecastMin = decimal.ToInt32(hour * 60);
+                }
+                return true;
+            }
+
+            // Input without h must be a whole number of minutes.
+            int minute;
+            if (!int.TryParse(answer, out minute))
+            {
+                return false;
+            }
+            task.ForecastMin = minute;
+            return true;
+        }
+
+        /// <summary>
         /// 繰り返しタスクであれば次回が何日後かを尋ね、次回のタスクを登録します。
         /// </summary>
         /// <param name="sortID">終了したタスクの番号</param>

@@ -151,29 +151,12 @@ namespace com.rennebex.kybernetes.command
                     forecastStr = "0";
                 }
 
-                // A trailing h means hours: 1.5h becomes 90 minutes. decimal.ToInt32 truncates, so
-                // 0.01h gives 0. An hour number that does not parse leaves ForecastMin at 0 without
-                // a message.
-                if (forecastStr.ToLower().EndsWith("h"))
+                // Text that is not a whole number of minutes, nor hours ending in h, ends the
+                // command.
+                if (!setForecast(newTask, forecastStr))
                 {
-                    string string_decimal = forecastStr.Substring(0, forecastStr.Length - 1);
-                    decimal forecastHour;
-
-                    if (decimal.TryParse(string_decimal, out forecastHour))
-                    {
-                        newTask.ForecastMin = decimal.ToInt32(forecastHour * 60);
-                    }
-                }
-                else
-                {
-                    // Input without h must be a whole number; anything else ends the command.
-                    int forecastMin;
-                    if (!int.TryParse(forecastStr, out forecastMin))
-                    {
-                        message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
-                        return false;
-                    }
-                    newTask.ForecastMin = forecastMin;
+                    message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
+                    return false;
                 }
             }
 

@@ -31,8 +31,6 @@ namespace com.rennebex.kybernetes.command
             string timearea;
             string categName;
             string timeString;
-            decimal workHour;
-            string workString;
 
             if (arg.changeDialog)
             {
@@ -116,27 +114,12 @@ namespace com.rennebex.kybernetes.command
                     this.message = "処理を中断しました。";
                     return false;
                 }
-                // A trailing h means hours. Example: "1.5h" becomes 90 minutes; if the number
-                // cannot be read, the old forecast is kept.
-                if (timeString.ToLower().EndsWith("h"))
+                // Text that is not a whole number of minutes, nor hours ending in h, ends the
+                // update; hours that cannot be read keep the old forecast.
+                if (!setForecast(reqData, timeString))
                 {
-                    workString = timeString.Substring(0, timeString.Length - 1);
-                    if (decimal.TryParse(workString, out workHour))
-                    {
-                        reqData.ForecastMin = decimal.ToInt32(workHour * 60);
-                    }
-                }
-                else
-                {
-                    // Anything without h must be a whole number of minutes; other text ends the
-                    // update.
-                    int forecastMin;
-                    if (!int.TryParse(timeString, out forecastMin))
-                    {
-                        this.message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
-                        return false;
-                    }
-                    reqData.ForecastMin = forecastMin;
+                    this.message = "見積時間に不備がありました。お手数ですが最初からやり直してください。";
+                    return false;
                 }
                 #endregion
             }
